@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using NAudio.Wave;
+using SolveTix.Audio;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace QuareLinStudio.Tests
+{
+    /// <summary>
+    /// Test data and the audio start-up that the program does once: the stand-in devices, the
+    /// mixers and one producer recording from a stand-in input that hears a tone.
+    /// </summary>
+    public static class TestAudio
+    {
+        private static readonly object _lock = new object();
+        private static ProducerMixer _producer;
+
+        public static string Folder
+        {
+            get
+            {
+                string folder = Path.Combine(Path.GetTempPath(), "quarelin-tests");
+                Directory.CreateDirectory(folder);
+                return folder;
+            }
+        }
+
+        /// <summary>Writes a 44100 Hz stereo WAV: a tone of the given seconds, then silence.</summary>
+        public static string Tone(string name, double toneSeconds, double silenceSeconds = 0)
+        {
+            string path = Path.Combine(Folder, name);
+            using (WaveFileWriter writer = new WaveFileWriter(path, new WaveFormat(44100, 16, 2)))
+            {
+                int tone = (int)(toneSeconds * 44100), total = tone + (int)(silenceSeconds * 44100);
+                for (int i = 0; i < total; i++)
+                {
+                    float v = i < tone ? (float)(0.5 * Math.Sin(2 * Math.PI * 440 * i / 44100)) : 0f;
+                    writer.WriteSample(v);
+                    writer.WriteSample(v);
+                }
+            }
+            return path;
+        }
+
+        /// <summary>The peak (0-1) and length in seconds of a WAV file.</summary>
+        public static float Peak(string path, out double seconds)
+        {
+            using (WaveFileReader reader = new WaveFileReader(path))
+            {
+                seconds = reader.TotalTime.TotalSeconds;
+                ISampleProvider samples = reader.ToSampleProvider();
+                float[] buffer = new float[4096];
+                float peak = 0;
+                int n;
+                while ((n = samples.Read(buffer, 0, buffer.Length)) > 0)
+                    for (int i = 0; i < n; i++)
+                        peak = Math.Max(peak, Math.Abs(buffer[i]));
+                return peak;
+            }
+        }
+
+        /// <summary>Starts the audio as the program does, once for all tests.</summary>
+        public static ProducerMixer Start()
+        {
+            lock (_lock)
+            {
+                if (_producer == null)
+                {
+                    Environment.SetEnvironmentVariable("STANDIN_RECORD_WAV", Tone("input.wav", 1.0));
+                    Assert.True(MixerManager.InitializeSoundDevices());
+                    Assert.True(MixerManager.InitializeMixers());
+                    _producer = new ProducerMixer();
+                    _producer.Initialize(0, MixerManager.OutputDevices[1], MixerManager.InputDevices[1]);
+                }
+                return _producer;
+            }
+        }
+    }
+}
