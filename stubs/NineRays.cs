@@ -247,6 +247,7 @@ namespace NineRays.Win.Widgets
                 e.Graphics.DrawImage(image, thumb);
             else
                 e.Graphics.FillRectangle(SystemBrushes.ControlDark, thumb);
+            e.Graphics.DrawRectangle(SystemPens.ControlDark, thumb.X, thumb.Y, thumb.Width - 1, thumb.Height - 1);
         }
     }
 
@@ -277,6 +278,7 @@ namespace NineRays.Win.Widgets
             if (r.Width > 0 && r.Height > 0)
                 using (Brush b = new SolidBrush(color))
                     e.Graphics.FillRectangle(b, r);
+            e.Graphics.DrawRectangle(SystemPens.ControlLight, 0, 0, Width - 1, Height - 1);
         }
     }
 }
