@@ -462,8 +462,15 @@ namespace SolveTix.Audio
 
     public enum ClipType
     {
+        // Recorded into the show's folder: recordings (Cart), the pieces of a split clip
+        // (PauseInClip) and clips kept with the show (EXTERNAL).
         NATIVE = 0,
-        IMPORTED = 1
+        EXTERNAL = NATIVE,
+        Cart = NATIVE,
+        PauseInClip = NATIVE,
+        // Added from a file elsewhere.
+        IMPORTED = 1,
+        ShowBuilderClip = IMPORTED
     };
 
     /// <summary>

@@ -3505,13 +3505,13 @@ namespace SolveTix.Windows.Forms.Controls
 		private void zoomSlider_ValueChanged(object sender, EventArgs e)
 		{
 			// As with the progress slider, only a user drag raises ZoomSliderValueChanged. The
-			// zoom value travels in the ProgressSliderPosition field of the event args.
+			// zoom value travels in the ZoomSliderPosition field of the event args.
 			if (_zoomslidermousedown)
 			{
 				if (ZoomSliderValueChanged != null)
 				{
 					RecorderRackEventArgs ea = new RecorderRackEventArgs();
-					ea.ProgressSliderPosition = zoomSlider.Value;
+					ea.ZoomSliderPosition = zoomSlider.Value;
 					ZoomSliderValueChanged(sender, ea);
 				}
 			}

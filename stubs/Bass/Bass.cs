@@ -979,9 +979,3 @@ namespace Un4seen.Bass.AddOn.Fx
         }
     }
 }
-
-namespace Un4seen.Bass.Misc
-{
-    /// <summary>Called as a waveform renders (stand-in for Bass.Net's Misc helpers).</summary>
-    public delegate void WAVEFORMPROC(int framesDone, int framesTotal, TimeSpan elapsedTime, bool finished);
-}

@@ -1,0 +1,118 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using SolveTix.Windows.Forms.Controls;
+using Un4seen.Bass;
+using Xunit;
+
+namespace QuareLinStudio.Tests
+{
+    public class RecorderRackTests
+    {
+        private static RecorderPlayerRack ShowRack(Form form)
+        {
+            RecorderPlayerRack rack = new RecorderPlayerRack();
+            rack.Dock = DockStyle.Fill;
+            form.Size = new Size(700, 600);
+            form.Controls.Add(rack);
+            form.Show();
+            Application.DoEvents();
+            return rack;
+        }
+
+        private static void Press(Control control, string name)
+        {
+            ((BitmapButtonEx)control.Controls.Find(name, true)[0]).PerformClick();
+        }
+
+        [Fact]
+        public void DeletingARecordedClipAsksTheMainWindowToPrompt()
+        {
+            using (Form form = new Form())
+            {
+                RecorderPlayerRack rack = ShowRack(form);
+                Guid id = Guid.NewGuid();
+                rack.AddItem(id, TestAudio.Tone("take.wav", 0.2), 0.2f, ShowBuilderClipIcon.ClipTypeCart);
+                Assert.True(rack.SelectClip(rack.Clips[0]));
+
+                ShowBuilderRackEventArgs deleted = null;
+                rack.DeleteClipClicked += (s, e) => deleted = e;
+                Press(rack, "btnDeleteClip");
+
+                Assert.NotNull(deleted);
+                Assert.Equal(id, deleted.ClipId);
+                Assert.Equal(DELETEACTIVITY.DELETECLIPFILECLIP, deleted.DeleteActivity);
+            }
+        }
+
+        [Fact]
+        public void RecordButtonStartsARecordingTheMainWindowSees()
+        {
+            using (Form form = new Form())
+            {
+                RecorderPlayerRack rack = ShowRack(form);
+                bool started = false;
+                // As the main window does: a started recording is ReadyToRecord.
+                rack.RecordStartClicked += (s, e) => { started = true; rack.Activity = RecorderRackActivity.ReadyToRecord; };
+                Press(rack, "btnRecord");
+
+                Assert.True(started);
+                Label activity = (Label)rack.Controls.Find("lblRecorderActivity", true)[0];
+                Assert.Equal("Recording New Clip", activity.Text);
+            }
+        }
+
+        [Fact]
+        public void DraggingTheZoomSliderSendsTheZoom()
+        {
+            using (Form form = new Form())
+            {
+                RecorderPlayerRack rack = ShowRack(form);
+                NineRays.Win.Widgets.AdvancedSlider zoom = (NineRays.Win.Widgets.AdvancedSlider)rack.Controls.Find("zoomSlider", true)[0];
+                float sent = -1;
+                rack.ZoomSliderValueChanged += (s, e) => sent = e.ZoomSliderPosition;
+
+                // A press at the low end of the slider, as a user's drag would start.
+                Point end = zoom.Orientation == NineRays.Win.Widgets.Orientation.Vertical ? new Point(zoom.Width / 2, zoom.Height - 1) : new Point(0, zoom.Height / 2);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(zoom, new object[] { new MouseEventArgs(MouseButtons.Left, 1, end.X, end.Y, 0) });
+
+                Assert.Equal(zoom.Minimum, (long)sent);
+            }
+        }
+
+        [Fact]
+        public void PlaySpeedStepsUpToTheLastLevelAndBackToNormal()
+        {
+            float speed = 1f;
+            for (int i = 0; i < 4; i++)
+            {
+                float next = PlaySpeed.NextFFSpeed(speed);
+                Assert.True(next > speed);
+                Assert.NotNull(PlaySpeed.FFSpeedImage(next));
+                speed = next;
+            }
+            Assert.Equal(speed, PlaySpeed.NextFFSpeed(speed));
+            for (int i = 0; i < 4; i++)
+                speed = PlaySpeed.PrevFFSpeed(speed);
+            Assert.Equal(1f, speed);
+            Assert.Equal(1f, PlaySpeed.PrevFFSpeed(speed));
+            Assert.Null(PlaySpeed.FFSpeedImage(1f));
+        }
+
+        [Fact]
+        public void WaveformPeaksFollowTheSound()
+        {
+            TestAudio.Start();
+            Un4seen.Bass.Misc.WaveForm wave = new Un4seen.Bass.Misc.WaveForm(TestAudio.Tone("halves.wav", 0.5, 0.5));
+            wave.FrameResolution = 0.1f;
+            Assert.True(wave.RenderStart(false, BASSStream.BASS_SAMPLE_FLOAT));
+
+            Assert.InRange(wave.Wave.data.Length, 10, 11);
+            Assert.True(wave.Wave.data[1].left > 10000, "the loud half has no peak");
+            Assert.True(wave.Wave.data[8].left < 100, "the silent half has a peak");
+            Assert.Equal(wave.Wave.bpf, wave.Frame2Bytes(1));
+        }
+    }
+}
