@@ -13,7 +13,7 @@ using SolveTix.Windows.Forms.Controls.Wizard_Control;
 using SolveTix.Windows.Forms.Controls.Properties;
 
 using QuareLin.Library;
-using QuareLin.Library.WvsConfiguration;
+using static QuareLin.Library.WvsConfiguration;
 
 #endregion
 
@@ -684,10 +684,10 @@ namespace SolveTix.Windows.Forms.Controls.Publish_Wizard
                 Application.DoEvents();
             }
 
-            // The server box is fixed and not editable, and publishing to QuareLin is forced on
-            // every load of the page.
+            // The server box is not editable, and publishing to QuareLin is forced on every load
+            // of the page. It shows the saved server, or the hosted site when none is saved.
             textBoxselectpublishsiteServer.Enabled = false;
-            textBoxselectpublishsiteServer.Text = "http://www.podhub.example/metaweblog.axd";
+            textBoxselectpublishsiteServer.Text = String.IsNullOrEmpty(QuareLinApplication.PublishServer) ? "http://www.podhub.example/metaweblog.axd" : QuareLinApplication.PublishServer;
             ShowPublishToQuareLinControls = true;
             _publishtoquarelindotcom = true;
 

@@ -19,7 +19,7 @@ using SolveTix.Windows.Forms.Controls.Wizard_Control;
 #region QuareLin directives
 using QuareLin;
 using QuareLin.Library;
-using QuareLin.Library.WvsConfiguration;
+using static QuareLin.Library.WvsConfiguration;
 #endregion
 
 namespace SolveTix.Windows.Forms.Controls.Publish_Wizard
