@@ -7,7 +7,10 @@ It answers blogger.getUsersBlogs, metaWeblog.getServerCapabilities, metaWeblog.n
 metaWeblog.newPost and metaWeblog.getRecentPosts, for the users it is started with. Wrong
 credentials give a fault.
 
-    python3 blogserver.py --port 8085 --user alice:secret --media /tmp/media
+It also stands in for the update server: GET /update?application=GUID answers with the newest
+version given by --latest-version and its download link.
+
+    python3 blogserver.py --port 8085 --user alice:secret --media /tmp/media --latest-version 1.1.0.0
 """
 import argparse
 import os
@@ -110,6 +113,23 @@ class BlogServer:
         return list(reversed(blog["posts"]))[:count]
 
 
+class Handler(xmlrpc.server.SimpleXMLRPCRequestHandler):
+    rpc_paths = ()  # XML-RPC on any path
+    latest = None
+    base = ""
+
+    def do_GET(self):
+        if not self.path.startswith("/update") or self.latest is None:
+            self.send_error(404)
+            return
+        body = ("version=%s\nlink=%s/download/%s\n" % (self.latest, self.base, self.latest)).encode()
+        self.send_response(200)
+        self.send_header("Content-Type", "text/plain")
+        self.send_header("Content-Length", str(len(body)))
+        self.end_headers()
+        self.wfile.write(body)
+
+
 def main():
     parser = argparse.ArgumentParser(description=__doc__.splitlines()[0])
     parser.add_argument("--port", type=int, required=True)
@@ -118,11 +138,14 @@ def main():
     parser.add_argument("--media", required=True, help="folder the uploads are stored in")
     parser.add_argument("--quota", type=int, default=200 * 1024 * 1024)
     parser.add_argument("--max-file", type=int, default=100 * 1024 * 1024)
+    parser.add_argument("--latest-version", help="the newest program version the update check reports")
     args = parser.parse_args()
     users = dict(u.split(":", 1) for u in args.user)
     blog = BlogServer(users, args.blogs, args.media, args.port, args.quota, args.max_file)
 
-    server = xmlrpc.server.SimpleXMLRPCServer(("127.0.0.1", args.port), logRequests=False, allow_none=True)
+    Handler.latest = args.latest_version
+    Handler.base = blog.base
+    server = xmlrpc.server.SimpleXMLRPCServer(("127.0.0.1", args.port), requestHandler=Handler, logRequests=False, allow_none=True)
     server.register_function(blog.getUsersBlogs, "blogger.getUsersBlogs")
     for name in ("getServerCapabilities", "newMediaObject", "newPost", "getRecentPosts"):
         server.register_function(getattr(blog, name), "metaWeblog." + name)

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using QuareLin.Library;
 using Un4seen.Bass;
-using Un4seen.BassAsio;
 
 namespace SolveTix.QuareLinStudio
 {

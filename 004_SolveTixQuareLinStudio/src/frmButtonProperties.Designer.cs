@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SolveTix.Library;
 using SolveTix.Windows.Forms.Controls;
 using SolveTix.Audio;
-using QuareLin.Library.WvsConfiguration;
+using static QuareLin.Library.WvsConfiguration;
 
 namespace SolveTix.QuareLinStudio
 {
@@ -284,7 +284,7 @@ namespace SolveTix.QuareLinStudio
             this.btnSoundPreview.AccessibleName = " off";
             this.btnSoundPreview.BorderColor = System.Drawing.Color.DarkBlue;
             this.btnSoundPreview.BorderEnabled = false;
-            this.btnSoundPreview.ButtonType = SolveTix.Windows.Forms.Controls.BtnExType.CheckButton;
+            this.btnSoundPreview.ButtonType = SolveTix.Windows.Forms.Controls.BtnExType.Checked;
             this.btnSoundPreview.Checked = false;
             this.btnSoundPreview.DisabledGrayShadow = false;
             this.btnSoundPreview.FocusRectangleEnabled = true;

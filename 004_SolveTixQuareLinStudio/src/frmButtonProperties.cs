@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using SolveTix.Audio;
 using SolveTix.Library;
 using SolveTix.Windows.Forms.Controls;
-using QuareLin.Library.WvsConfiguration;
+using static QuareLin.Library.WvsConfiguration;
 
 namespace SolveTix.QuareLinStudio
 {

@@ -8,14 +8,10 @@ using System.IO;
 using QuareLin.Library;
 using SolveTix.Library;
 using SolveTix.Audio;
-using SolveTix.Audio.Processing.FX;
-using SolveTix.Diagnostics;
 using SolveTix.WvfUpdate.Client.Forms;
 using SolveTix.WvfUpdate.Client.Library;
-using SolveTix.WvfUpdate.Client.FormControls;
 
 using SolveTix.Windows.Forms.Controls;
-using SolveTix.Windows.Forms.Controls.Dialogs;
 using Audio = SolveTix.Audio;
 using System.Diagnostics;
 using WVS = SolveTix.QuareLinStudio;

@@ -5,14 +5,12 @@ using System.Security.Permissions;
 using System.Windows.Forms;
 using SolveTix.Audio;
 using SolveTix.Library;
-using QuareLin.Library.WvsConfiguration;
+using static QuareLin.Library.WvsConfiguration;
 using System;
 using System.Drawing.Drawing2D;
 using System.IO;
 using SolveTix.Windows.Forms.Controls;
-using NineRays.Win.Widgets;
 using Xheo.Licensing;
-using SolveTix.Notification;
 using QuareLin.Library;
 
 namespace SolveTix.QuareLinStudio

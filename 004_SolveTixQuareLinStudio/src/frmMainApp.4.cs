@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using QuareLin.Library;
-using QuareLin.Library.WvsConfiguration;
+using static QuareLin.Library.WvsConfiguration;
 using Xheo.Licensing;
-using NineRays.Win.Widgets.Docking.VS2005;
 using SolveTix.Audio;
 using SolveTix.Library;
 using SolveTix.Windows.Forms.Controls;
+using SolveTix.WvfUpdate.Client.Forms;
 
 using Un4seen.Bass.AddOn.Fx;
 

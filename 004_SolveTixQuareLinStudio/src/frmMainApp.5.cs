@@ -1,6 +1,5 @@
 using SolveTix.Audio;
 using SolveTix.Library;
-using SolveTix.Windows.Forms.Widgets;
 using NSpring.Logging;
 using System;
 using System.Windows.Forms;

@@ -3,13 +3,8 @@ using System.Timers;
 using System.Diagnostics;
 using QuareLin.Library;
 using SolveTix.Windows.Forms.Controls;
-using SolveTix.Windows.Forms.Controls.Uac;
-using Bass.Net;
 using SolveTix.Audio;
-using SolveTix.Audio.Contracts;
-using NineRays.Win.Widgets.EventHandlers;
 using Xheo.Licensing;
-using ConfigurationHelper = QuareLin.Library.ConfigurationHelper;
 
 namespace SolveTix.QuareLinStudio
 {
