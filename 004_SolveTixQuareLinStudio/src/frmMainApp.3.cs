@@ -629,7 +629,7 @@ namespace SolveTix.QuareLinStudio
                 Clip c = new Clip();
                 c.ClipId = recorderRack.Clips[x].ClipId;
                 c.FileName = recorderRack.Clips[x].FileName;
-                c.Type = recorderRack.Clips[x].IconType;
+                c.Type = (ClipType)recorderRack.Clips[x].IconType;
                 _currentShow.Clips.Add(c);
             }
         }
