@@ -61,6 +61,18 @@ namespace QuareLinStudio.Tests
             }
         }
 
+        /// <summary>Starts the audio again after the main window has shut it down.</summary>
+        public static void Restart()
+        {
+            lock (_lock)
+            {
+                // As in a new run of the program: no producers from the closed window.
+                MixerManager.ProducerMixers.Clear();
+                _producer = null;
+                Start();
+            }
+        }
+
         /// <summary>Starts the audio as the program does, once for all tests.</summary>
         public static ProducerMixer Start()
         {

@@ -163,9 +163,9 @@ namespace SolveTix.QuareLinStudio
                     {
                         string path = arg_FileName;
                         // Keeps the folder part of the path for the next dialog, e.g.
-                        // "C:\Music\bed.wav" becomes "C:\Music". This needs a backslash in the
-                        // name.
-                        path = path.Substring(0, path.LastIndexOf("\\"));
+                        // "C:\Music\bed.wav" becomes "C:\Music". This needs a folder separator in
+                        // the name.
+                        path = path.Substring(0, path.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                         QuareLinApplication.LastCartRackPath = path;
 
                         Cart newCart = new Cart(arg_FileName);
@@ -892,7 +892,7 @@ namespace SolveTix.QuareLinStudio
                 if (dlg.FileName.Length > 0)
                 {
                     string path = dlg.FileName;
-                    path = path.Substring(0, path.LastIndexOf("\\"));
+                    path = path.Substring(0, path.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                     QuareLinApplication.LastSoundEffectsPath = path;
 
                     SoundEffect s1 = FindSoundEffectByGuid(e.SoundEffectId);
@@ -961,7 +961,7 @@ namespace SolveTix.QuareLinStudio
                 if (dlg.FileName.Length > 0)
                 {
                     string path = dlg.FileName;
-                    path = path.Substring(0, path.LastIndexOf("\\"));
+                    path = path.Substring(0, path.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                     QuareLinApplication.LastSoundEffectsIconPath = path;
 
                     SoundEffect s1 = FindSoundEffectByGuid(e.SoundEffectId);

@@ -285,9 +285,9 @@ namespace SolveTix.QuareLinStudio
                     mruMenu.AddFile(openFileDialog1.FileName);
                     string lastsource = openFileDialog1.FileName;
                     // The folder of the chosen file is remembered as the starting folder for the
-                    // next open or save dialog. The path must contain a backslash or Substring
-                    // throws.
-                    lastsource = lastsource.Substring(0, lastsource.LastIndexOf("\\"));
+                    // next open or save dialog. The path must contain a folder separator or
+                    // Substring throws.
+                    lastsource = lastsource.Substring(0, lastsource.LastIndexOf(Path.DirectorySeparatorChar));
                     WvsConfiguration.QuareLinApplication.LastShowsPath = lastsource;
 
                     FileStream fs = File.OpenRead(openFileDialog1.FileName);
@@ -333,7 +333,7 @@ namespace SolveTix.QuareLinStudio
             {
                 mruMenu.AddFile(fullfilepath);
                 string lastsource = fullfilepath;
-                lastsource = lastsource.Substring(0, lastsource.LastIndexOf("\\"));
+                lastsource = lastsource.Substring(0, lastsource.LastIndexOf(Path.DirectorySeparatorChar));
                 WvsConfiguration.QuareLinApplication.LastShowsPath = lastsource;
 
                 FileStream fs = File.OpenRead(fullfilepath);
@@ -504,7 +504,7 @@ namespace SolveTix.QuareLinStudio
                                 continue;
                             }
                             string lastsource = this.saveFileDialog1.FileName;
-                            lastsource = lastsource.Substring(0, lastsource.LastIndexOf("\\"));
+                            lastsource = lastsource.Substring(0, lastsource.LastIndexOf(Path.DirectorySeparatorChar));
                             // A folder with the show's name but no matching .wvs file would be
                             // taken over as the clip directory, so the user must confirm first.
                             if (Directory.Exists(lastsource + "\\" + Path.GetFileNameWithoutExtension(this.saveFileDialog1.FileName)) &&
@@ -529,7 +529,7 @@ namespace SolveTix.QuareLinStudio
                             // The show name is the chosen file name without its folder or ".wvs";
                             // for example, "D:\Shows\Ep1.wvs" gives "Ep1". A name without ".wvs"
                             // would make Substring throw.
-                            showname = this.saveFileDialog1.FileName.Substring(this.saveFileDialog1.FileName.LastIndexOf("\\") + 1);
+                            showname = this.saveFileDialog1.FileName.Substring(this.saveFileDialog1.FileName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                             showname = showname.Substring(0, showname.LastIndexOf(".wvs"));
                             _currentShow.ShowName = showname;
 

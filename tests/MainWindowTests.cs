@@ -1,0 +1,140 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using QuareLin.Library;
+using SolveTix.Audio;
+using SolveTix.QuareLinStudio;
+using SolveTix.Windows.Forms;
+using SolveTix.Windows.Forms.Controls;
+using Xunit;
+
+namespace QuareLinStudio.Tests
+{
+    public class MainWindowTests
+    {
+        private const string MruKey = "SOFTWARE\\SolveTix\\QuareLin Studio\\MRU";
+
+        /// <summary>
+        /// Runs the main window as Program does and, once its start-up has run, the given steps
+        /// inside its message loop; then closes it (which shuts the audio down) and starts the
+        /// audio again for the other tests.
+        /// </summary>
+        private static void Run(Action<frmMainApp> steps)
+        {
+            TestAudio.Start();
+            frmMainApp form = new frmMainApp(string.Empty);
+            Exception failure = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            Stopwatch clock = Stopwatch.StartNew();
+            timer.Tick += (s, e) =>
+            {
+                if (form._maintimer == null && clock.ElapsedMilliseconds < 20000)
+                    return;
+                timer.Stop();
+                try
+                {
+                    Assert.NotNull(form._maintimer);
+                    steps(form);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+                form.Close();
+            };
+            timer.Start();
+            Application.Run(form);
+            TestAudio.Restart();
+            if (failure != null)
+                throw new Exception(failure.Message, failure);
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void StartUpMakesANewShowAndItsProducers()
+        {
+            int producersBefore = MixerManager.ProducerMixers.Count;
+            Run(form =>
+            {
+                Assert.Equal("Untitled", WvsConfiguration.CurrentShow.ShowName);
+                Assert.True(WvsConfiguration.CurrentShow.TemporaryShow);
+                Assert.Equal(producersBefore + WvsConfiguration.QuareLinApplication.AppConfiguration.NumberOfProducers, MixerManager.ProducerMixers.Count);
+                Assert.Equal("QuareLin Studio - Untitled", form.Text);
+            });
+        }
+
+        [Fact]
+        public void SavedShowOpensWithItsClips()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(TestAudio.Folder, Guid.NewGuid().ToString())).FullName;
+            QuareLinShow show = new QuareLinShow();
+            show.ShowName = "Evening";
+            show.FileName = Path.Combine(folder, "Evening.wvs");
+            show.TemporaryShow = false;
+            Guid first = Guid.NewGuid(), second = Guid.NewGuid();
+            show.AddClip(new Clip(TestAudio.Tone("e1.wav", 0.3), "e1", first, 80, false, false, ClipType.ShowBuilderClip));
+            show.AddClip(new Clip(TestAudio.Tone("e2.wav", 0.3), "e2", second, 80, false, false, ClipType.ShowBuilderClip));
+            show.SaveShow();
+            new MruStripMenuInline(new ToolStripMenuItem(), new ToolStripMenuItem(), null, MruKey).AddFile(show.FileName);
+
+            Run(form =>
+            {
+                RecorderPlayerRack rack = Find<RecorderPlayerRack>(form, "recorderRack");
+                OpenRecent(form, show.FileName);
+                Assert.Equal(2, rack.Clips.Count);
+
+                // A clip deleted, the show saved and opened again: what was saved comes back.
+                Assert.True(rack.SelectClip(rack.Clips[0]));
+                ((BitmapButtonEx)rack.Controls.Find("btnDeleteClip", true)[0]).PerformClick();
+                Assert.Single(rack.Clips);
+                FileMenu(form).DropDownItems["saveShowToolStripMenuItem"].PerformClick();
+                OpenRecent(form, show.FileName);
+                Assert.Single(rack.Clips);
+                Assert.Equal(second, rack.Clips[0].ClipId);
+            });
+        }
+
+        private static ToolStripMenuItem FileMenu(frmMainApp form)
+        {
+            return (ToolStripMenuItem)Find<MenuStrip>(form, "mmStrip").Items[0];
+        }
+
+        private static void OpenRecent(frmMainApp form, string file)
+        {
+            foreach (ToolStripItem item in FileMenu(form).DropDownItems)
+            {
+                if (item.ToolTipText == file)
+                {
+                    item.PerformClick();
+                    Application.DoEvents();
+                    return;
+                }
+            }
+            Assert.Fail("the show is not among the recent shows");
+        }
+
+        [Fact]
+        public void ClosingTheWindowSavesTheSettings()
+        {
+            int level = 0;
+            Run(form =>
+            {
+                MixerRack mixer = Find<MixerRack>(form, "mixerRack");
+                level = mixer.MasterSliderValue == -5 ? -6 : -5;
+                mixer.MasterAutoLevel = false;
+                mixer.MasterSliderValue = level;
+            });
+
+            // Forget the loaded settings, as the next start of the program would.
+            typeof(WvsConfiguration).GetField("wvsApplication", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            Assert.Equal(level, WvsConfiguration.QuareLinApplication.MixerConfiguration.MasterVolumeLevel);
+        }
+    }
+}
