@@ -362,7 +362,8 @@ namespace Un4seen.Bass
 
         /// <summary>BASS_ChannelGetData into native memory: decodes (decoding channels), reads
         /// recorded data, or copies the latest data played. A null buffer with length 0 asks how
-        /// many bytes wait; with a length, drops that many.</summary>
+        /// many bytes wait (recorded, or in a playing channel's device buffer); with a length, a
+        /// recording drops that many.</summary>
         public static int BASS_ChannelGetData(int handle, IntPtr buffer, int length)
         {
             int result;
@@ -374,8 +375,9 @@ namespace Un4seen.Bass
                 RecordChannel rec = c as RecordChannel;
                 if (buffer == IntPtr.Zero)
                 {
+                    // A playing channel holds the device buffer (BASS_CONFIG_BUFFER ms) of data.
                     if (rec == null)
-                        return length == 0 ? 0 : -1;
+                        return length == 0 && !c.IsDecode && c.State == BASSActive.BASS_ACTIVE_PLAYING ? (int)((long)Engine.BufferLength * c.Freq / 1000) * c.BytesPerFrame : (length == 0 ? 0 : -1);
                     int waiting = rec.Buffer.Count / rec.Chans * rec.BytesPerFrame;
                     if (length == 0)
                         return waiting;
