@@ -102,17 +102,29 @@ namespace QuareLinStudio.Tests
         }
 
         [Fact]
-        public void WaveformPeaksFollowTheSound()
+        public void WaveformDrawsTheSoundAndNotTheSilence()
         {
             TestAudio.Start();
-            Un4seen.Bass.Misc.WaveForm wave = new Un4seen.Bass.Misc.WaveForm(TestAudio.Tone("halves.wav", 0.5, 0.5));
-            wave.FrameResolution = 0.1f;
-            Assert.True(wave.RenderStart(false, BASSStream.BASS_SAMPLE_FLOAT));
-
-            Assert.InRange(wave.Wave.data.Length, 10, 11);
-            Assert.True(wave.Wave.data[1].left > 10000, "the loud half has no peak");
-            Assert.True(wave.Wave.data[8].left < 100, "the silent half has a peak");
-            Assert.Equal(wave.Wave.bpf, wave.Frame2Bytes(1));
+            using (Form form = new Form())
+            {
+                VisualizationBox box = new VisualizationBox();
+                box.Size = new Size(200, 60);
+                form.Controls.Add(box);
+                form.Show();
+                SolveTix.Windows.Forms.Controls.WaveForm wave = new SolveTix.Windows.Forms.Controls.WaveForm(form, box);
+                Assert.True(wave.InitializeNew(TestAudio.Tone("halves.wav", 0.5, 0.5)));
+                // The first half is loud, the second silent: a quarter of the way up is drawn in
+                // the first half only.
+                Bitmap drawn = null;
+                for (int i = 0; i < 50 && (drawn == null || drawn.GetPixel(50, 20).A == 0); i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    wave.OnResize(this, EventArgs.Empty);
+                    drawn = (Bitmap)box.Image1;
+                }
+                Assert.NotEqual(0, drawn.GetPixel(50, 20).A);
+                Assert.Equal(0, drawn.GetPixel(150, 20).A);
+            }
         }
     }
 }
