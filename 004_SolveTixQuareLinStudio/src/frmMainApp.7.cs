@@ -18,7 +18,7 @@ namespace SolveTix.QuareLinStudio
 
         /// <summary>
         /// Runs once, when the window first goes idle: folders, audio, producers, saved mixer
-        /// settings, racks and menus, then the show from the command line or a new one.
+        /// settings, visualizations and menus, then the show from the command line or a new one.
         /// </summary>
         private void OnLoaded(object sender, EventArgs e)
         {
@@ -34,7 +34,7 @@ namespace SolveTix.QuareLinStudio
             LoadMixerSettings();
 
             InitializeVisualizations();
-            soundEffectsRack.ResetRack();
+            // The sound effects rack filled its buttons from the settings when it was built.
             LoadSfxMenuItems();
             LoadCartMenuItems();
 
