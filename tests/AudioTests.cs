@@ -17,6 +17,8 @@ namespace QuareLinStudio.Tests
             string folder = Path.Combine(TestAudio.Folder, Guid.NewGuid().ToString());
             Directory.CreateDirectory(folder);
 
+            // Mixer > Master Rec Dynamic (+6 dB) on a loud input.
+            MixerManager.masterMixer.GainLevel = 6;
             Assert.True(MixerManager.masterMixer.RecordStart(folder));
             Thread.Sleep(1200);
             Clip clip = MixerManager.masterMixer.RecordStop();
@@ -26,6 +28,8 @@ namespace QuareLinStudio.Tests
             Assert.Equal("Clip #1.wav", Path.GetFileName(clip.FileName));
             Assert.InRange(seconds, 0.8, 1.8);
             Assert.True(peak > 0.2, "the recording is silent");
+            // Past full scale the samples are held at the limit and do not wrap around.
+            Assert.InRange(TestAudio.MaxStep(clip.FileName), 0.01, 0.5);
         }
 
         [Fact]

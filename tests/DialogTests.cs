@@ -94,7 +94,7 @@ namespace QuareLinStudio.Tests
             mru.AddFile("a.wvs");
             mru.AddFile("b.wvs");
             mru.AddFile("c.wvs");
-            mru.SetFirstFile(2);
+            mru.AddFile("a.wvs");
             mru.RemoveFile(1);
 
             // A new start reads the list back.

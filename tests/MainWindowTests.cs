@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -70,25 +71,38 @@ namespace QuareLinStudio.Tests
             });
         }
 
-        [Fact]
-        public void SavedShowOpensWithItsClips()
+        /// <summary>A saved show of the given clips, the newest but one of the recent shows.</summary>
+        private static QuareLinShow SavedShow(params string[] clipFiles)
         {
+            TestAudio.Start();
             string folder = Directory.CreateDirectory(Path.Combine(TestAudio.Folder, Guid.NewGuid().ToString())).FullName;
             QuareLinShow show = new QuareLinShow();
             show.ShowName = "Evening";
             show.FileName = Path.Combine(folder, "Evening.wvs");
             show.TemporaryShow = false;
-            Guid first = Guid.NewGuid(), second = Guid.NewGuid();
-            show.AddClip(new Clip(TestAudio.Tone("e1.wav", 0.3), "e1", first, 80, false, false, ClipType.ShowBuilderClip));
-            show.AddClip(new Clip(TestAudio.Tone("e2.wav", 0.3), "e2", second, 80, false, false, ClipType.ShowBuilderClip));
+            Directory.CreateDirectory(show.ShowDirectory);
+            foreach (string file in clipFiles)
+                show.AddClip(new Clip(file, Path.GetFileNameWithoutExtension(file), Guid.NewGuid(), 80, false, false, ClipType.ShowBuilderClip));
             show.SaveShow();
-            new MruStripMenuInline(new ToolStripMenuItem(), new ToolStripMenuItem(), null, MruKey).AddFile(show.FileName);
+            MruStripMenuInline mru = new MruStripMenuInline(new ToolStripMenuItem(), new ToolStripMenuItem(), null, MruKey);
+            mru.AddFile(show.FileName);
+            mru.AddFile(Path.Combine(folder, "Other.wvs"));
+            return show;
+        }
+
+        [Fact]
+        public void SavedShowOpensWithItsClips()
+        {
+            QuareLinShow show = SavedShow(TestAudio.Tone("e1.wav", 0.3), TestAudio.Tone("e2.wav", 0.3));
+            Guid second = show.Clips[1].ClipId;
 
             Run(form =>
             {
                 RecorderPlayerRack rack = Find<RecorderPlayerRack>(form, "recorderRack");
                 OpenRecent(form, show.FileName);
                 Assert.Equal(2, rack.Clips.Count);
+                // The show just opened stands first among the recent shows.
+                Assert.Equal(show.FileName, RecentShows(form)[0]);
 
                 // A clip deleted, the show saved and opened again: what was saved comes back.
                 Assert.True(rack.SelectClip(rack.Clips[0]));
@@ -104,6 +118,66 @@ namespace QuareLinStudio.Tests
         private static ToolStripMenuItem FileMenu(frmMainApp form)
         {
             return (ToolStripMenuItem)Find<MenuStrip>(form, "mmStrip").Items[0];
+        }
+
+        private static List<string> RecentShows(frmMainApp form)
+        {
+            List<string> files = new List<string>();
+            foreach (ToolStripItem item in FileMenu(form).DropDownItems)
+                if (!string.IsNullOrEmpty(item.ToolTipText))
+                    files.Add(item.ToolTipText);
+            return files;
+        }
+
+        private static void Wait(int milliseconds)
+        {
+            for (Stopwatch clock = Stopwatch.StartNew(); clock.ElapsedMilliseconds < milliseconds; Thread.Sleep(20))
+                Application.DoEvents();
+        }
+
+        private static ToolStripItem MenuItem(frmMainApp form, string name)
+        {
+            return (ToolStripItem)typeof(frmMainApp).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void SplitClipPutsTheTwoPiecesInPlaceOfThePlayingClip()
+        {
+            QuareLinShow show = SavedShow(TestAudio.Tone("whole.wav", 2.0));
+            string whole = show.Clips[0].FileName;
+
+            Run(form =>
+            {
+                RecorderPlayerRack rack = Find<RecorderPlayerRack>(form, "recorderRack");
+                OpenRecent(form, show.FileName);
+                Assert.True(rack.SelectClip(rack.Clips[0]));
+                ((BitmapButtonEx)rack.Controls.Find("btnPlay", true)[0]).PerformClick();
+                Wait(800);
+                MenuItem(form, "splitClipToolStripMenuItem").PerformClick();
+
+                Assert.Equal(2, WvsConfiguration.CurrentShow.Clips.Count);
+                Assert.DoesNotContain(WvsConfiguration.CurrentShow.Clips, c => c.FileName == whole);
+                Assert.Equal(2, rack.Clips.Count);
+            });
+        }
+
+        [Fact]
+        public void StoppingABackgroundTrackStopsItsSound()
+        {
+            QuareLinShow show = SavedShow();
+            show.Carts.Add(new Cart(TestAudio.Tone("track.wav", 3.0)));
+            show.SaveShow();
+
+            Run(form =>
+            {
+                OpenRecent(form, show.FileName);
+                CartItem item = Find<CartRack>(form, "cartRack").CartItems[0];
+                item.PlayPauseCart();
+                Wait(300);
+                Assert.True(item.CartData.CartFile.Active);
+                MenuItem(form, "stopAllPlayingBackgroundTracksToolStripMenuItem").PerformClick();
+                Assert.False(item.CartData.CartFile.Active);
+            });
         }
 
         private static void OpenRecent(frmMainApp form, string file)

@@ -28,7 +28,7 @@ namespace QuareLinStudio.Tests
         }
 
         /// <summary>Writes a 44100 Hz stereo WAV: a tone of the given seconds, then silence.</summary>
-        public static string Tone(string name, double toneSeconds, double silenceSeconds = 0)
+        public static string Tone(string name, double toneSeconds, double silenceSeconds = 0, double amplitude = 0.5)
         {
             string path = Path.Combine(Folder, name);
             using (WaveFileWriter writer = new WaveFileWriter(path, new WaveFormat(44100, 16, 2)))
@@ -36,7 +36,7 @@ namespace QuareLinStudio.Tests
                 int tone = (int)(toneSeconds * 44100), total = tone + (int)(silenceSeconds * 44100);
                 for (int i = 0; i < total; i++)
                 {
-                    float v = i < tone ? (float)(0.5 * Math.Sin(2 * Math.PI * 440 * i / 44100)) : 0f;
+                    float v = i < tone ? (float)(amplitude * Math.Sin(2 * Math.PI * 440 * i / 44100)) : 0f;
                     writer.WriteSample(v);
                     writer.WriteSample(v);
                 }
@@ -61,6 +61,26 @@ namespace QuareLinStudio.Tests
             }
         }
 
+        /// <summary>The largest change between neighbouring samples of the left channel.</summary>
+        public static float MaxStep(string path)
+        {
+            using (WaveFileReader reader = new WaveFileReader(path))
+            {
+                ISampleProvider samples = reader.ToSampleProvider();
+                float[] buffer = new float[4096];
+                float step = 0, last = float.NaN;
+                int n;
+                while ((n = samples.Read(buffer, 0, buffer.Length)) > 0)
+                    for (int i = 0; i < n; i += 2)
+                    {
+                        if (!float.IsNaN(last))
+                            step = Math.Max(step, Math.Abs(buffer[i] - last));
+                        last = buffer[i];
+                    }
+                return step;
+            }
+        }
+
         /// <summary>Starts the audio again after the main window has shut it down.</summary>
         public static void Restart()
         {
@@ -80,7 +100,7 @@ namespace QuareLinStudio.Tests
             {
                 if (_producer == null)
                 {
-                    Environment.SetEnvironmentVariable("STANDIN_RECORD_WAV", Tone("input.wav", 1.0));
+                    Environment.SetEnvironmentVariable("STANDIN_RECORD_WAV", Tone("input.wav", 1.0, 0, 0.9));
                     Assert.True(MixerManager.InitializeSoundDevices());
                     Assert.True(MixerManager.InitializeMixers());
                     _producer = new ProducerMixer();

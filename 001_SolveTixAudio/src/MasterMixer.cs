@@ -338,7 +338,7 @@ namespace SolveTix.Audio
                     {
                         long result = bufferdata[i];
                         result = (long)(result * _gainAmplification);
-                        bufferdata[i] = (short)result;
+                        bufferdata[i] = (short)Math.Max(short.MinValue, Math.Min(short.MaxValue, result));
 
                         if (result > 32767)
                             Clipping = true;

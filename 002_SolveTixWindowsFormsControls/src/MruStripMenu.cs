@@ -57,16 +57,6 @@ namespace SolveTix.Windows.Forms
             Changed();
         }
 
-        public void SetFirstFile(int number)
-        {
-            if (number <= 0 || number >= files.Count)
-                return;
-            string file = files[number];
-            files.RemoveAt(number);
-            files.Insert(0, file);
-            Changed();
-        }
-
         private void Changed()
         {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(registryKeyName))

@@ -122,7 +122,7 @@ namespace SolveTix.QuareLinStudio
                 {
                     //Iterate over the created clips to do the following:
                     // 1)Add the clip to the quarelin show clip list
-                    // 2)Remove the element with the same filename as the created clip 
+                    // 2)Remove the element with the same filename as the clip that was split
                     //   form the quarelin show list
                     //  (NOTE: This step is necessary because the splitting of a clip is similar
                     //          to inserting two new clips into the same position as the clip that
@@ -144,7 +144,7 @@ namespace SolveTix.QuareLinStudio
                         // foreach fail.
                         foreach (Clip oldclip in _currentShow.Clips)
                         {
-                            if (oldclip.FileName == newclip)
+                            if (oldclip.FileName == _recordersoundfile.FileName)
                             {
                                 _currentShow.RemoveClip(oldclip);
                                 break;
@@ -154,7 +154,7 @@ namespace SolveTix.QuareLinStudio
 
                         foreach (ShowBuilderClipItem item in recorderRack.Clips)
                         {
-                            if (item.FileName == newclip)
+                            if (item.FileName == _recordersoundfile.FileName)
                             {
                                 recorderRack.DeleteClip(item.ClipId);
                                 break;
@@ -721,6 +721,8 @@ namespace SolveTix.QuareLinStudio
 
             c.Paused = false;
             c.Playing = false;
+            c.CartFile.PlayStop();
+            c.CartFile.Close();
 
             e.CartRackItem.StopWaveForm();
             ShowStopCartMenuItem(e.CartRackItem);

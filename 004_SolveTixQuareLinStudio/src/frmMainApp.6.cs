@@ -57,9 +57,9 @@ namespace SolveTix.QuareLinStudio
                         this.playToolStripMenuItem.Enabled = false;
                         this.pauseToolStripMenuItem.Enabled = true;
                         this.stopToolStripMenuItem.Enabled = true;
-                        this.splitClipToolStripMenuItem.Enabled = false;
-                        this.fastForwardToolStripMenuItem.Enabled = false;
-                        this.rewindToolStripMenuItem.Enabled = false;
+                        this.splitClipToolStripMenuItem.Enabled = true;
+                        this.fastForwardToolStripMenuItem.Enabled = true;
+                        this.rewindToolStripMenuItem.Enabled = true;
                         this.savepublishToolStripButton.Enabled = false;
                         this.publishexistingfileToolStripButton.Enabled = false;
                         this.publishToMP3FileToolStripMenuItem.Enabled = false;
@@ -83,11 +83,11 @@ namespace SolveTix.QuareLinStudio
                         this.pauseToolStripMenuItem.Enabled = true;
                         this.pauseToolStripMenuItem.Text = "P&ause";
                         this.stopToolStripMenuItem.Enabled = true;
-                        // Splitting and seeking are enabled only while recording or recording is
-                        // paused. Plain playback keeps them off.
-                        this.splitClipToolStripMenuItem.Enabled = true;
-                        this.fastForwardToolStripMenuItem.Enabled = true;
-                        this.rewindToolStripMenuItem.Enabled = true;
+                        // Splitting and seeking act on a playing clip, as the rack's own buttons do,
+                        // so they are off while recording or recording is paused.
+                        this.splitClipToolStripMenuItem.Enabled = false;
+                        this.fastForwardToolStripMenuItem.Enabled = false;
+                        this.rewindToolStripMenuItem.Enabled = false;
                         this.savepublishToolStripButton.Enabled = false;
                         this.publishexistingfileToolStripButton.Enabled = false;
                         this.publishToMP3FileToolStripMenuItem.Enabled = false;
@@ -104,9 +104,9 @@ namespace SolveTix.QuareLinStudio
                         // "Un-P&ause" keeps Alt+A as the shortcut and only changes the caption.
                         this.pauseToolStripMenuItem.Text = "Un-P&ause";
                         this.stopToolStripMenuItem.Enabled = true;
-                        this.splitClipToolStripMenuItem.Enabled = true;
-                        this.fastForwardToolStripMenuItem.Enabled = true;
-                        this.rewindToolStripMenuItem.Enabled = true;
+                        this.splitClipToolStripMenuItem.Enabled = false;
+                        this.fastForwardToolStripMenuItem.Enabled = false;
+                        this.rewindToolStripMenuItem.Enabled = false;
                         break;
                     // Playback enables the same commands as None, so publishing is available again
                     // once playback has ended.

@@ -408,6 +408,7 @@ namespace SolveTix.QuareLinStudio
             {
                 foreach (Cart cart in _currentShow.Carts)
                 {
+                    cart.ResetCartFile();
                     CartItem item = cartRack.AddCart(cart);
                     item.Volume = cart.Volume;
                 }

@@ -178,8 +178,7 @@ namespace SolveTix.QuareLinStudio
         {
             if (File.Exists(filename))
             {
-                if (OpenExistingShow(filename))
-                    mruMenu.SetFirstFile(number);
+                OpenExistingShow(filename);
             }
             else
             {
@@ -275,10 +274,10 @@ namespace SolveTix.QuareLinStudio
             this.openFileDialog1.Filter = "QuareLin Studio Files (*.wvs)|*.wvs";
             if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                // The current show is closed before the new one is read. Its return value is
-                // ignored here, so the new show is loaded even if the user cancels the save
-                // prompt.
-                CloseFile();
+                // The current show is closed before the new one is read; cancelling the save
+                // prompt keeps it open.
+                if (!CloseFile())
+                    return;
 
                 if (openFileDialog1.FileName.Length > 0)
                 {
@@ -304,6 +303,7 @@ namespace SolveTix.QuareLinStudio
                     // A freshly loaded show starts with no unsaved changes, so closing it straight
                     // away does not prompt.
                     _currentShow.Dirty = false;
+                    _currentShow.TemporaryShow = false;
                 }
                 // The title, buttons and racks are refreshed even when no file name came back, so
                 // the UI reflects the closed state.

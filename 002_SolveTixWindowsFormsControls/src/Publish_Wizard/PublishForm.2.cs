@@ -115,15 +115,15 @@ namespace SolveTix.Windows.Forms.Controls.Publish_Wizard
                     break;
 
                 case 1:     // wizardPage2SaveMP3
+                    if (_publish == null)
+                        break;
+
                     // PublishFinished means the encode has completed, so closing needs no prompt
                     // and leaves e.Cancel as the event set it.
                     if (_publish.PublishFinished)
                         return;
 
-                    if (_publish != null)
-                        _publish.ToFileSuspend(true);
-                    else
-                        break;
+                    _publish.ToFileSuspend(true);
                         
                     // The encode is suspended before the prompt so it does not run on while the
                     // user decides. Yes aborts it and lets the form close; No resumes it and keeps
