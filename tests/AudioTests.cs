@@ -54,7 +54,7 @@ namespace QuareLinStudio.Tests
         {
             TestAudio.Start();
             string dest = Path.Combine(TestAudio.Folder, "show.mp3");
-            List<string> clips = new List<string> { TestAudio.Tone("a.wav", 0.5), TestAudio.Tone("b.wav", 0.7) };
+            List<string> clips = new List<string> { TestAudio.Tone("a.wav", 0.5), TestAudio.ExtensibleTone("b.wav", 0.7) };
             Publish publish = new Publish();
             publish.Bitrate = 64;
             Assert.False(publish.ToFile(Path.Combine(TestAudio.Folder, "show.wav"), clips));

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 using NAudio.Wave;
 using SolveTix.Audio;
 using Xunit;
@@ -39,6 +40,35 @@ namespace QuareLinStudio.Tests
                     float v = i < tone ? (float)(amplitude * Math.Sin(2 * Math.PI * 440 * i / 44100)) : 0f;
                     writer.WriteSample(v);
                     writer.WriteSample(v);
+                }
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// Writes a stereo 440 Hz tone as sox writes a WAV by default: 32-bit integer PCM in the
+        /// WAVE_FORMAT_EXTENSIBLE form.
+        /// </summary>
+        public static string ExtensibleTone(string name, double seconds)
+        {
+            string path = Path.Combine(Folder, name);
+            int frames = (int)(seconds * 44100);
+            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+            {
+                w.Write(Encoding.ASCII.GetBytes("RIFF"));
+                w.Write(4 + 48 + 8 + frames * 8);
+                w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
+                w.Write(40);
+                w.Write((ushort)0xFFFE); w.Write((short)2); w.Write(44100); w.Write(44100 * 8); w.Write((short)8); w.Write((short)32);
+                w.Write((short)22); w.Write((short)32); w.Write(3);
+                w.Write(new Guid("00000001-0000-0010-8000-00aa00389b71").ToByteArray());
+                w.Write(Encoding.ASCII.GetBytes("data"));
+                w.Write(frames * 8);
+                for (int i = 0; i < frames; i++)
+                {
+                    int v = (int)(0.5 * int.MaxValue * Math.Sin(2 * Math.PI * 440 * i / 44100));
+                    w.Write(v);
+                    w.Write(v);
                 }
             }
             return path;

@@ -61,8 +61,8 @@ namespace SolveTix.Windows.Forms.Controls
         private void InitializeComponent()
         {
             toolTip = new ToolTip();
-            labelTitle = new Label { AutoSize = false, Location = new Point(4, 2), Size = new Size(200, 16), Font = new Font("Tahoma", 8F, FontStyle.Bold), BackColor = Color.Transparent };
-            labelDuration = new Label { AutoSize = false, Location = new Point(206, 2), Size = new Size(50, 16), TextAlign = ContentAlignment.TopRight, BackColor = Color.Transparent, Anchor = AnchorStyles.Top | AnchorStyles.Right };
+            labelTitle = new Label { AutoSize = false, Location = new Point(4, 2), Size = new Size(160, 16), Font = new Font("Tahoma", 8F, FontStyle.Bold), BackColor = Color.Transparent };
+            labelDuration = new Label { AutoSize = false, Location = new Point(166, 2), Size = new Size(90, 16), TextAlign = ContentAlignment.TopRight, BackColor = Color.Transparent, Anchor = AnchorStyles.Top | AnchorStyles.Right };
             labelAlbum = new Label { AutoSize = false, Location = new Point(4, 50), Size = new Size(250, 16), BackColor = Color.Transparent };
             btnPlayPause = Button("btnPlayPause", "Play", 4, Resources.studio_cartrack_cart_playbutton_notplaying_enabled, Resources.studio_cartrack_cart_playbutton_notplaying_hover, Resources.studio_cartrack_cart_playbutton_notplaying_pressed, Resources.studio_cartrack_cart_playbutton_notplaying_disabled);
             btnStop = Button("btnStop", "Stop", 38, Resources.studio_cartrack_cart_stopbutton_enabled, Resources.studio_cartrack_cart_stopbutton_hover, Resources.studio_cartrack_cart_stopbutton_pressed, Resources.studio_cartrack_cart_stopbutton_disabled);

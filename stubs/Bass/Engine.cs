@@ -198,7 +198,25 @@ namespace Un4seen.Bass
             _wav = wav;
             _mp3 = mp3;
             if (wav != null)
-                _samples = NAudio.Wave.WaveExtensionMethods.ToSampleProvider(wav);
+                _samples = Samples(wav);
+        }
+
+        /// <summary>
+        /// The samples of a WAV file. A WAVE_FORMAT_EXTENSIBLE file is read as the plain PCM or
+        /// IEEE float format that its sub-format names, which NAudio.Core converts.
+        /// </summary>
+        internal static NAudio.Wave.ISampleProvider Samples(NAudio.Wave.WaveFileReader wav)
+        {
+            NAudio.Wave.WaveFormat f = wav.WaveFormat;
+            if (f.Encoding != NAudio.Wave.WaveFormatEncoding.Extensible)
+                return NAudio.Wave.WaveExtensionMethods.ToSampleProvider(wav);
+            // The sub-format GUID follows the valid bits (2 bytes) and the channel mask (4 bytes);
+            // its first two bytes are the plain format tag, 3 for IEEE float.
+            byte[] extra = ((NAudio.Wave.WaveFormatExtraData)f).ExtraData;
+            NAudio.Wave.WaveFormat plain = BitConverter.ToUInt16(extra, 6) == 3
+                ? NAudio.Wave.WaveFormat.CreateIeeeFloatWaveFormat(f.SampleRate, f.Channels)
+                : new NAudio.Wave.WaveFormat(f.SampleRate, f.BitsPerSample, f.Channels);
+            return NAudio.Wave.WaveExtensionMethods.ToSampleProvider(new NAudio.Wave.RawSourceWaveStream(wav, plain));
         }
 
         /// <summary>Opens the file; null with the error code when it is missing or not audio.</summary>
@@ -687,7 +705,7 @@ namespace Un4seen.Bass
                     return block;
                 using (NAudio.Wave.WaveFileReader reader = new NAudio.Wave.WaveFileReader(path))
                 {
-                    NAudio.Wave.ISampleProvider samples = NAudio.Wave.WaveExtensionMethods.ToSampleProvider(reader);
+                    NAudio.Wave.ISampleProvider samples = FileChannel.Samples(reader);
                     float[] all = new float[reader.SampleCount * reader.WaveFormat.Channels];
                     int got = samples.Read(all, 0, all.Length);
                     Array.Resize(ref all, got);
