@@ -316,8 +316,7 @@ namespace SolveTix.QuareLinStudio
         }
 
         /// <summary>
-        /// Returns false when the recorder is busy or the user cancels closing the current show;
-        /// the caller removes or promotes the recent-file entry based on this.
+        /// Returns false when the recorder is busy or the user cancels closing the current show.
         /// </summary>
         private bool OpenExistingShow(string fullfilepath)
         {
