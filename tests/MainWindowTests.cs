@@ -61,6 +61,7 @@ namespace QuareLinStudio.Tests
         [Fact]
         public void StartUpMakesANewShowAndItsProducers()
         {
+            TestAudio.Start();
             int producersBefore = MixerManager.ProducerMixers.Count;
             Run(form =>
             {

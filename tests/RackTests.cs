@@ -12,6 +12,7 @@ namespace QuareLinStudio.Tests
         [Fact]
         public void SoundEffectButtonsCarryTheirEffectsToTheRack()
         {
+            TestAudio.Start();
             using (Form form = new Form())
             {
                 SoundEffectsRack rack = new SoundEffectsRack();

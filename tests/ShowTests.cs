@@ -15,7 +15,6 @@ namespace QuareLinStudio.Tests
         public void SavedShowLoadsBackWithItsClips()
         {
             TestAudio.Start();
-            WvsConfiguration.Initialize();
             QuareLinShow show = new QuareLinShow();
             show.ShowName = "Morning";
             string wav = TestAudio.Tone("clip.wav", 0.3);
@@ -38,7 +37,7 @@ namespace QuareLinStudio.Tests
         [Fact]
         public void SettingsAreWrittenAndReadBack()
         {
-            WvsConfiguration.Initialize();
+            TestAudio.Start();
             string folder = Directory.CreateDirectory(Path.Combine(TestAudio.Folder, Guid.NewGuid().ToString())).FullName;
             WvsConfiguration.QuareLinApplication.LastShowsPath = folder;
             WvsConfiguration.SaveSettings();

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 using NAudio.Wave;
+using QuareLin.Library;
 using SolveTix.Audio;
 using Xunit;
 
@@ -123,13 +124,14 @@ namespace QuareLinStudio.Tests
             }
         }
 
-        /// <summary>Starts the audio as the program does, once for all tests.</summary>
+        /// <summary>Starts as the program does, once for all tests: the settings' folders, then the audio.</summary>
         public static ProducerMixer Start()
         {
             lock (_lock)
             {
                 if (_producer == null)
                 {
+                    WvsConfiguration.Initialize();
                     Environment.SetEnvironmentVariable("STANDIN_RECORD_WAV", Tone("input.wav", 1.0, 0, 0.9));
                     Assert.True(MixerManager.InitializeSoundDevices());
                     Assert.True(MixerManager.InitializeMixers());
