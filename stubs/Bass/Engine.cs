@@ -186,17 +186,19 @@ namespace Un4seen.Bass
         private readonly NAudio.Wave.WaveFileReader _wav;
         private readonly NAudio.Wave.ISampleProvider _samples;
         private readonly NLayer.MpegFile _mp3;
+        private readonly Stream _mp3File;
         private readonly int _sourceChans;
         private readonly long _length;
 
         private FileChannel(int freq, int chans, BASSStream flags, int sourceChans, long length,
-            NAudio.Wave.WaveFileReader wav, NLayer.MpegFile mp3)
+            NAudio.Wave.WaveFileReader wav, NLayer.MpegFile mp3, Stream mp3File)
             : base(freq, chans, flags)
         {
             _sourceChans = sourceChans;
             _length = length;
             _wav = wav;
             _mp3 = mp3;
+            _mp3File = mp3File;
             if (wav != null)
                 _samples = Samples(wav);
         }
@@ -229,6 +231,7 @@ namespace Un4seen.Bass
                 return null;
             }
             bool mono = (flags & BASSStream.BASS_SAMPLE_MONO) != 0;
+            FileStream mp3File = null;
             try
             {
                 byte[] head = new byte[4];
@@ -238,23 +241,29 @@ namespace Un4seen.Bass
                 {
                     NAudio.Wave.WaveFileReader wav = new NAudio.Wave.WaveFileReader(path);
                     int ch = wav.WaveFormat.Channels;
-                    FileChannel c = new FileChannel(wav.WaveFormat.SampleRate, mono ? 1 : ch, flags, ch, wav.SampleCount, wav, null);
+                    FileChannel c = new FileChannel(wav.WaveFormat.SampleRate, mono ? 1 : ch, flags, ch, wav.SampleCount, wav, null, null);
                     c.FileName = path;
                     return c;
                 }
-                NLayer.MpegFile mp3 = new NLayer.MpegFile(path);
+                // NLayer leaves a file that it opened itself and refused open, so it reads this
+                // stream, which is closed here on a refusal and with the channel otherwise.
+                mp3File = File.OpenRead(path);
+                NLayer.MpegFile mp3 = new NLayer.MpegFile(mp3File);
                 if (mp3.SampleRate <= 0 || mp3.Channels <= 0 || mp3.Length <= 0)
                 {
                     mp3.Dispose();
+                    mp3File.Dispose();
                     error = BASSError.BASS_ERROR_FILEFORM;
                     return null;
                 }
-                FileChannel m = new FileChannel(mp3.SampleRate, mono ? 1 : mp3.Channels, flags, mp3.Channels, mp3.Length / (4 * mp3.Channels), null, mp3);
+                FileChannel m = new FileChannel(mp3.SampleRate, mono ? 1 : mp3.Channels, flags, mp3.Channels, mp3.Length / (4 * mp3.Channels), null, mp3, mp3File);
                 m.FileName = path;
                 return m;
             }
             catch (Exception)
             {
+                if (mp3File != null)
+                    mp3File.Dispose();
                 error = BASSError.BASS_ERROR_FILEFORM;
                 return null;
             }
@@ -289,7 +298,10 @@ namespace Un4seen.Bass
             if (_wav != null)
                 _wav.Dispose();
             if (_mp3 != null)
+            {
                 _mp3.Dispose();
+                _mp3File.Dispose();
+            }
         }
     }
 
