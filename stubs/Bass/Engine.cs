@@ -357,6 +357,8 @@ namespace Un4seen.Bass
         public RecordChannel(int freq, int chans, BASSStream flags)
             : base(freq, chans, flags)
         {
+            // The part of the clock's current tick that passed before the start is not heard.
+            ClockFrac = -Engine.SinceLastRecord * freq;
         }
 
         protected override bool EndsWhenEmpty { get { return false; } }
@@ -682,7 +684,13 @@ namespace Un4seen.Bass
             }
         }
 
-        /// <summary>Fills each recording for the time that passed.</summary>
+        /// <summary>Seconds since the recordings were last filled.</summary>
+        public static double SinceLastRecord { get { return _recordClock.Elapsed.TotalSeconds - _recordDone; } }
+
+        /// <summary>
+        /// Fills each recording for the time that passed, in whole blocks of 10 ms as a device
+        /// hands them on: a recording holds nothing until a block after its start.
+        /// </summary>
         private static void Record()
         {
             double target = _recordClock.Elapsed.TotalSeconds;
@@ -696,7 +704,8 @@ namespace Un4seen.Bass
                 if (rec == null || rec.State != BASSActive.BASS_ACTIVE_PLAYING || !Channels.ContainsKey(rec.Handle))
                     continue;
                 double exact = rec.ClockFrac + seconds * rec.Freq;
-                int n = (int)exact;
+                int block = Math.Max(1, rec.Freq / 100);
+                int n = (int)(exact / block) * block;
                 rec.ClockFrac = exact - n;
                 if (n > 0)
                     rec.Capture(InputBlock(rec, n), n);
