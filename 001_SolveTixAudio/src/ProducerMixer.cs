@@ -121,8 +121,7 @@ namespace SolveTix.Audio
                 // in each channel give 17640 / 4 = 4410 bytes, which is 4410 * 1000 / 176400 = 25
                 // ms.
                 _latencynative = (_latencynative * 3 + Bass.BASS_ChannelGetData(_mixerChannelProducerOutput, ref i, 0) + Bass.BASS_ChannelGetData(_recChannelProducerOutput, ref i, 0)) / 4;
-                _latencynative = (_latencynative * 1000) / (44100 * 2 * 2);
-                return _latencynative;
+                return (_latencynative * 1000) / (44100 * 2 * 2);
             }
         }
 
@@ -141,8 +140,7 @@ namespace SolveTix.Audio
                 // Same 3:1 smoothing and byte-to-millisecond conversion as NativeMonitorLatency,
                 // using the first peer output instead of the native recording channel.
                 _latencypeer = (_latencypeer * 3 + Bass.BASS_ChannelGetData(_mixerChannelProducerOutput, ref i, 0) + Bass.BASS_ChannelGetData(_recChannelPeerProducerOutputs[0], ref i, 0)) / 4;
-                _latencypeer = (_latencypeer * 1000) / (44100 * 2 * 2);
-                return _latencypeer;
+                return (_latencypeer * 1000) / (44100 * 2 * 2);
             }
         }
 
@@ -654,7 +652,8 @@ namespace SolveTix.Audio
                     // divide by 655
                     int level = 0;
 
-                    BASSInputType type = Bass.BASS_RecordGetInput(_inputDevice.DeviceID, ref level);
+                    Bass.BASS_RecordSetDevice(_inputDevice.DeviceID);
+                    BASSInputType type = Bass.BASS_RecordGetInput(MicrophoneInput, ref level);
 
                     return level;
                 }
@@ -1208,6 +1207,7 @@ namespace SolveTix.Audio
                 do
                 {
                     chunk = Bass.BASS_ChannelGetData(_recChannelVULevel, (byte[])null, 0);
+                    if (chunk > 0) Bass.BASS_ChannelGetData(_recChannelVULevel, (byte[])null, chunk);
                 }
                 while (chunk != 0);
             }
@@ -1235,6 +1235,7 @@ namespace SolveTix.Audio
                 do
                 {
                     masterChunk = Bass.BASS_ChannelGetData(_recChannelMasterMixer, (byte[])null, 0);
+                    if (masterChunk > 0) Bass.BASS_ChannelGetData(_recChannelMasterMixer, (byte[])null, masterChunk);
                 }
                 while (masterChunk != 0);
             }
