@@ -80,6 +80,18 @@ namespace QuareLinStudio.Tests
         }
 
         [Fact]
+        public void PublishingEndsWhenAClipFileIsGone()
+        {
+            TestAudio.Start();
+            List<string> clips = new List<string> { TestAudio.Tone("kept.wav", 0.2), Path.Combine(TestAudio.Folder, "gone.wav") };
+            Publish publish = new Publish();
+            Assert.True(publish.ToFile(Path.Combine(TestAudio.Folder, "unfinished.mp3"), clips));
+            for (int i = 0; i < 100 && !publish.PublishFinished; i++)
+                Thread.Sleep(50);
+            Assert.True(publish.PublishFinished, "a publish with a missing clip never finished");
+        }
+
+        [Fact]
         public void SplittingAtThePlayPositionMakesTwoFiles()
         {
             TestAudio.Start();

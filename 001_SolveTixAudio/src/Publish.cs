@@ -160,7 +160,8 @@ namespace SolveTix.Audio
                 if (formcontrolThread.IsAlive)
                 {
                     // A suspended thread cannot be aborted, so it is resumed first.
-                    formcontrolThread.Resume();
+                    if ((formcontrolThread.ThreadState & (System.Threading.ThreadState.Suspended | System.Threading.ThreadState.SuspendRequested)) != 0)
+                        formcontrolThread.Resume();
                     formcontrolThread.Abort();
                 }
             }
@@ -187,9 +188,9 @@ namespace SolveTix.Audio
                 if (chan == 0)
                 {
                     errorcode = Bass.BASS_ErrorGetCode();
-                    // A failing clip ends the thread at once. Streams opened for earlier clips
-                    // stay open and PublishFinished stays false, so a caller waiting on it waits
-                    // forever.
+                    // A failing clip ends the thread at once, after freeing the streams opened
+                    // for earlier clips and setting PublishFinished.
+                    FreePublishStreams(channellist, mixerlist);
                     return;
                 }
                 channellist.Add(chan);
@@ -197,6 +198,7 @@ namespace SolveTix.Audio
                 if (mixer == 0)
                 {
                     errorcode = Bass.BASS_ErrorGetCode();
+                    FreePublishStreams(channellist, mixerlist);
                     return;
                 }
                 mixerlist.Add(mixer);
@@ -206,6 +208,7 @@ namespace SolveTix.Audio
                 if (!error)
                 {
                     errorcode = Bass.BASS_ErrorGetCode();
+                    FreePublishStreams(channellist, mixerlist);
                     return;
                 }
 
@@ -275,6 +278,13 @@ namespace SolveTix.Audio
             }
         }
         
+        private void FreePublishStreams(List<int> channellist, List<int> mixerlist)
+        {
+            foreach (int c in channellist) Bass.BASS_StreamFree(c);
+            foreach (int m in mixerlist) Bass.BASS_StreamFree(m);
+            _publishfinished = true;
+        }
+
         private void ExportThreadProcSafe()
         {
             _publishfinished = false;
@@ -285,6 +295,7 @@ namespace SolveTix.Audio
             if (chan == 0)
             {
                 errorcode = Bass.BASS_ErrorGetCode();
+                _publishfinished = true;
                 return;
             }
             // This path always uses two channels, unlike the clip path.
@@ -292,12 +303,14 @@ namespace SolveTix.Audio
             if (mixer == 0)
             {
                 errorcode = Bass.BASS_ErrorGetCode();
+                FreePublishStreams(new List<int> { chan }, new List<int>());
                 return;
             }
             error = BassMix.BASS_Mixer_StreamAddChannel(mixer, chan, BASSStream.BASS_MIXER_DOWNMIX | BASSStream.BASS_STREAM_AUTOFREE);
             if (!error)
             {
                 errorcode = Bass.BASS_ErrorGetCode();
+                FreePublishStreams(new List<int> { chan }, new List<int> { mixer });
                 return;
             }
             int fsamplerate=0;
