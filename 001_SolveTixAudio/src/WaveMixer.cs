@@ -135,6 +135,7 @@ namespace SolveTix.Audio
             set
             {
                 // Set before the streams are touched, so GainLevel already follows the new state.
+                bool wasEnabled = this._enabled;
                 this._enabled = value;
 
                 int i;
@@ -153,14 +154,17 @@ namespace SolveTix.Audio
                 }
                 else
                 {
-                    int freq = 0, pan = 0;
+                    int freq = 0, pan = 0, volume = 0;
 
                     if (this._destStreams.Count > 0)
                     {
-                        // The live volume is saved into _volume before muting so that enabling
-                        // restores it. Nothing is muted if this read fails.
-                        if (Bass.BASS_ChannelGetAttributes(this._destStreams[0], ref freq, ref this._volume, ref pan))
+                        // The live volume is saved into _volume before muting, when it was enabled,
+                        // so that enabling restores it. Nothing is muted if this read fails.
+                        if (Bass.BASS_ChannelGetAttributes(this._destStreams[0], ref freq, ref volume, ref pan))
                         {
+                            if (wasEnabled)
+                                this._volume = volume;
+
                             i = 0;
                             for (; i < this._destStreams.Count; i++)
                             {
