@@ -81,9 +81,8 @@ namespace SolveTix.Audio
         {
             get
             {
-                // Zero means not yet measured. When the stream cannot be created, the BASS error
-                // code is stored here, and a nonzero code is then returned as the duration without
-                // retrying.
+                // Zero means not yet measured. If the stream cannot be created, the value stays zero
+                // and every later read tries again.
                 if (this._duration == 0)
                 {
                     // A decode stream with prescan is used only to measure the file, so it gives
@@ -98,7 +97,7 @@ namespace SolveTix.Audio
                     }
                     else
                     {
-                        _duration = Bass.BASS_ErrorGetCode();
+                        _duration = 0;
                     }
                 }
                 return this._duration;
