@@ -174,10 +174,11 @@ namespace SolveTix.Audio
                 if (_fileStreams.Count > 0)
                 {
                     pos = Bass.BASS_ChannelGetPosition((int)_fileStreams[0]);
-                    if (pos == 0 || pos == trackLength)
+                    float _secs = Bass.BASS_ChannelBytes2Seconds(_fileStreams[0], pos);
+                    if (pos == 0 || _secs == trackLength)
                         return -1;
                     else
-                        return (float)(pos * trackLength / 100.0f);
+                        return (float)(_secs * 100.0f / trackLength);
                 }
                 else
                     return 0;
@@ -421,7 +422,8 @@ namespace SolveTix.Audio
             }
 
             _playfilestatuscallback = callback;
-            this.PlayStart(fadein, fadevolume);
+            if (!this.PlayStart(fadein, fadevolume))
+                return false;
 
             if (_playfiletimer == null)
             {
@@ -436,6 +438,8 @@ namespace SolveTix.Audio
 
         private bool PlayStart(bool fadein, int fadevolume)
         {
+            if (_fileStreams.Count == 0)
+                return false;
             // With looping on, the flags are set to the loop flag.
             if (_loop)
             {
@@ -725,6 +729,7 @@ namespace SolveTix.Audio
                     _error = Bass.BASS_ErrorGetCode();
                     return false;
                 }
+                _pos1 = Bass.BASS_ChannelSeconds2Bytes(_streammix, Bass.BASS_ChannelBytes2Seconds(_stream, _pos1));
 
                 if (_streammix != 0)
                 {
