@@ -20,6 +20,10 @@ namespace SolveTix.Windows.Forms.Controls
         private static int _gradient_bg_height = 0;
         private static Bitmap _gradient_backgroundimage = null;
 
+        private static int _gradient_ex_bg_width = 0;
+        private static int _gradient_ex_bg_height = 0;
+        private static Bitmap _gradient_ex_backgroundimage = null;
+
         private static int _cartitem_active_selected_gradient_bg_width = 0;
         private static int _cartitem_active_selected_gradient_bg_height = 0;
         private static Bitmap _cartitem_active_selected_gradient_backgroundimage = null;
@@ -72,8 +76,8 @@ namespace SolveTix.Windows.Forms.Controls
         }
 
         /// <summary>
-        /// Shares its cache fields with GetGradientRackBackgroundImage(int, int). A call with the
-        /// size last built by either method gets that method's image, whichever layout it has.
+        /// Keeps its own cache fields, apart from GetGradientRackBackgroundImage(int, int), so a
+        /// call always gets this method's layout.
         /// </summary>
         public static Image GetGradientRackBackgroundImageEx(int width, int height)
         {
@@ -81,13 +85,13 @@ namespace SolveTix.Windows.Forms.Controls
             // size builds a new bitmap and replaces the cached one. A width or height of zero or
             // less makes the Bitmap constructor throw ArgumentException before the field is
             // assigned, so the cache keeps its previous image.
-            if (width == _gradient_bg_width && height == _gradient_bg_height && _gradient_backgroundimage != null)
+            if (width == _gradient_ex_bg_width && height == _gradient_ex_bg_height && _gradient_ex_backgroundimage != null)
             {
-                return _gradient_backgroundimage;
+                return _gradient_ex_backgroundimage;
             }
 
-            _gradient_backgroundimage = new Bitmap(width, height);
-            Graphics g = Graphics.FromImage(_gradient_backgroundimage);
+            _gradient_ex_backgroundimage = new Bitmap(width, height);
+            Graphics g = Graphics.FromImage(_gradient_ex_backgroundimage);
             // DrawImageUnscaledAndClipped draws one copy at the rectangle's top-left at the tile's
             // own size. The rectangle only clips, so the full width here neither stretches nor
             // repeats the tile. Both strips go first so the edge pieces drawn next cover them.
@@ -100,11 +104,11 @@ namespace SolveTix.Windows.Forms.Controls
 
             // The size is recorded only once drawing has finished, so the next call with this size
             // returns the bitmap just built.
-            _gradient_bg_width = width;
-            _gradient_bg_height = height;
+            _gradient_ex_bg_width = width;
+            _gradient_ex_bg_height = height;
 
             g?.Dispose();
-            return _gradient_backgroundimage;
+            return _gradient_ex_backgroundimage;
         }
         
         public static Image GetGradientRackBackgroundImage(int width, int height)
