@@ -222,6 +222,8 @@ namespace SolveTix.Windows.Forms.Controls
                         label.Text = _originaltext;
                         _undo = false;
                     }
+                    else
+                        _originaltext = label.Text;
                 }
             }
             else if (e.KeyChar == (char)27)
@@ -511,6 +513,7 @@ namespace SolveTix.Windows.Forms.Controls
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Transparent;
+            this.ContextMenuStrip = this.contextMenuClipTextBox;
             this.Controls.Add(this.label);
             this.Controls.Add(this.textBox);
             this.Name = "CustomTextBox";
