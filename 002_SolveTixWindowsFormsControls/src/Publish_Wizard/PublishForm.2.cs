@@ -416,9 +416,9 @@ namespace SolveTix.Windows.Forms.Controls.Publish_Wizard
             else
                 return;
 
-            if (FileUtil.EvalFileName(suggestedfilename) == false)
+            if (FileUtil.EvalFileName(System.IO.Path.GetFileName(_publishfilename)) == false)
             {
-                MessageBox.Show(suggestedfilename + " is not a valid file name", "QuareLin Studio", MessageBoxButtons.OK);
+                MessageBox.Show(System.IO.Path.GetFileName(_publishfilename) + " is not a valid file name", "QuareLin Studio", MessageBoxButtons.OK);
             }
             else if (System.IO.Path.GetExtension(_currentshow.PublishFileSaveAs).ToLower() != ".mp3")
             {
