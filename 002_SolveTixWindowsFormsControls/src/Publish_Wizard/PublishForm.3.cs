@@ -530,7 +530,7 @@ namespace SolveTix.Windows.Forms.Controls.Publish_Wizard
             try
             {
                 //send the show
-                lblpublishPublishActivity.Text = "Uploading " + Path.GetFileName(_publishfilename);
+                SetPublishActivity("Uploading " + Path.GetFileName(_publishfilename));
 
                 //send the file
                 MediaObject showFileObject = new MediaObject();
@@ -563,7 +563,7 @@ namespace SolveTix.Windows.Forms.Controls.Publish_Wizard
                     {
                         filesize += totalRead;
                         //update progress bar
-                        progressBarpublishPublishProgess.Value = (int)((filesize / totalFileSize) * 100);
+                        SetPublishProgress((int)((filesize / totalFileSize) * 100));
 
                         //Sending we will set the byte array to the total we read not concern our selves 
                         // that it might not be the exact sze of the byte array
@@ -614,24 +614,44 @@ namespace SolveTix.Windows.Forms.Controls.Publish_Wizard
                     newPost.description += "POSTIMAGE: " + retUrl.postid + "|";
                 }
 
-                progressBarpublishPublishProgess.Value = 100;
-                lblpublishPublishActivity.Text = "Creating new post.";
+                SetPublishProgress(100);
+                SetPublishActivity("Creating new post.");
                 // Publishes the post immediately. The returned value is kept as the link shown on
                 // completion.
                 _publishWebSiteLink = rpc.newPost(_channellist[_publishchannelindex].blogid, _publishusername, _publishpassword, newPost, true);
                 //wait for the return value to be the new post URL
-                lblpublishPublishActivity.Text = "Post created.";
+                SetPublishActivity("Post created.");
             }
             catch (Exception ex)
             {
                 //maybe it errored out on the image
-                lblpublishPublishActivity.Text = ex.Message;
+                SetPublishActivity(ex.Message);
                 // Any failure in the show upload, image upload or post creation ends here, and the
                 // message is shown as the activity text.
                 e.Result = false;
                 return;
             }
             e.Result = true;
+        }
+
+        private void SetPublishActivity(string text)
+        {
+            if (InvokeRequired)
+            {
+                Invoke((MethodInvoker)delegate { lblpublishPublishActivity.Text = text; });
+                return;
+            }
+            lblpublishPublishActivity.Text = text;
+        }
+
+        private void SetPublishProgress(int value)
+        {
+            if (InvokeRequired)
+            {
+                Invoke((MethodInvoker)delegate { progressBarpublishPublishProgess.Value = value; });
+                return;
+            }
+            progressBarpublishPublishProgess.Value = value;
         }
 
         private void backgroundWorkerPublish_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
