@@ -47,6 +47,25 @@ namespace QuareLinStudio.Tests
         }
 
         [Fact]
+        public void MovingTheTopClipUpKeepsItInTheListAndDeletable()
+        {
+            using (Form form = new Form())
+            {
+                RecorderPlayerRack rack = ShowRack(form);
+                Guid id = Guid.NewGuid();
+                rack.AddItem(id, TestAudio.Tone("top.wav", 0.2), 0.2f, ShowBuilderClipIcon.ClipTypeCart);
+                Assert.True(rack.SelectClip(rack.Clips[0]));
+
+                // The clip's own menu: Move Up.
+                ((ToolStripMenuItem)typeof(ShowBuilderClipItem).GetField("toolStripMenuItemMoveUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .GetValue(rack.Clips[0])).PerformClick();
+
+                Assert.Single(rack.Clips);
+                Assert.True(rack.DeleteClip(id));
+            }
+        }
+
+        [Fact]
         public void RecordButtonStartsARecordingTheMainWindowSees()
         {
             using (Form form = new Form())

@@ -2240,7 +2240,7 @@ namespace SolveTix.Windows.Forms.Controls
 			int position = pnlScrollView.Controls.IndexOf(clip);
 			// The highest child index is the top of the list, so moving up raises the index by
 			// one.
-			if (position < pnlScrollView.Controls.Count - 1)
+			if (position < pnlScrollView.Controls.Count - 2)
 			{
 				position++;
 				pnlScrollView.Controls.SetChildIndex(clip, position);
@@ -2502,7 +2502,7 @@ namespace SolveTix.Windows.Forms.Controls
 				if (!value) 
 					pnlEmptyRackInfo.Visible = false;
 				_showbuildercliplistenabled = value;
-				EnableCommandButtons = value;
+				EnableCommandButtons = value && SelectedClip != null;
 				btnAddClip.Enabled = value;				
 				if (value)
 				{
@@ -2867,7 +2867,7 @@ namespace SolveTix.Windows.Forms.Controls
 			}
 			set
 			{
-				if (value <= contextMenuStripVisualization.Items.Count && value >= 0)
+				if (value < contextMenuStripVisualization.Items.Count && value >= 0)
 				{
 					_displayselectionIndex = value;
 					if (contextMenuStripVisualization.Items.Count > 0)
