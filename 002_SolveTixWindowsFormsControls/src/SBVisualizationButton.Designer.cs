@@ -102,6 +102,7 @@ namespace SolveTix.Windows.Forms.Controls
             set
             {
                 _Enabled = value;
+                base.Enabled = value;
 
                 if (value)
                 {
