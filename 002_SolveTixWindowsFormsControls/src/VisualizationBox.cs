@@ -119,7 +119,7 @@ namespace SolveTix.Windows.Forms.Controls
         }
 
         /// <summary>
-        /// Every set disposes the image shown before, so the control owns what it is given. Callers
+        /// Every set that replaces an image disposes the image shown before, so the control owns what it is given. Callers
         /// must not use an image again after replacing it. Null hides the status box.
         /// </summary>
         public Image StatusImage
@@ -139,7 +139,7 @@ namespace SolveTix.Windows.Forms.Controls
                 else
                 {
                     pictureBoxFFSpeed.Visible = true;
-                    if (pictureBoxFFSpeed.Image != null) pictureBoxFFSpeed.Image.Dispose();
+                    if (pictureBoxFFSpeed.Image != null && pictureBoxFFSpeed.Image != value) pictureBoxFFSpeed.Image.Dispose();
                     pictureBoxFFSpeed.Image = value;
                 }
             }
