@@ -19,14 +19,15 @@ namespace SolveTix.Windows.Forms.Controls
         #region Constructor
 
         /// <summary>
-        /// The timer ticks every 100 ms once PlayWaveForm starts it. System.Timers.Timer raises
-        /// Elapsed on a thread-pool thread, not the UI thread.
+        /// The timer ticks every 100 ms once PlayWaveForm starts it. Elapsed is raised on the
+        /// parent control's UI thread.
         /// </summary>
         public WaveForm(Control parentcontrol, VisualizationBox waveformpicturebox)
         {
             _parentControl = parentcontrol;
             _waveformPictureBox = waveformpicturebox;
             _timer = new System.Timers.Timer();
+            _timer.SynchronizingObject = _parentControl;
             _timer.Elapsed += new ElapsedEventHandler(OnTimedEvent);
             _timer.Interval = 100;
         }
@@ -94,8 +95,14 @@ namespace SolveTix.Windows.Forms.Controls
             }
             _filename = fileName;
 
-            WF = new Un4seen.Bass.Misc.WaveForm(fileName,
-                new WAVEFORMPROC(MyWaveFormCallback), _parentControl);
+            Un4seen.Bass.Misc.WaveForm wf = null;
+            wf = new Un4seen.Bass.Misc.WaveForm(fileName,
+                new WAVEFORMPROC(delegate(int framesDone, int framesTotal, TimeSpan elapsedTime, bool finished)
+                {
+                    // only the current waveform draws and is saved
+                    if (wf == WF) MyWaveFormCallback(framesDone, framesTotal, elapsedTime, finished);
+                }), _parentControl);
+            WF = wf;
             WF.FrameResolution = 0.1f; // descent resolution
             WF.CallbackFrequency = 500; // in ms
             WF.ColorBackground = Color.Transparent;
@@ -145,6 +152,8 @@ namespace SolveTix.Windows.Forms.Controls
         {
             // _waveformThread and _waveformList are static, so every WaveForm instance shares one
             // queue and one render thread.
+            lock (_waveformLock)
+            {
             if (_waveformThread == null)
             {
                 _waveformThread = new Thread(new ThreadStart(RenderWaveform));
@@ -177,6 +186,7 @@ namespace SolveTix.Windows.Forms.Controls
                     _waveformThread.Resume();
                     break;
             }
+            }
 
 
         }
@@ -185,10 +195,19 @@ namespace SolveTix.Windows.Forms.Controls
         {
             // Takes items oldest first until the list is empty, and then the thread ends. With
             // background false, each render runs on this thread before the next is taken.
-            while (_waveformList.Count > 0)
+            while (true)
             {
-                Un4seen.Bass.Misc.WaveForm wf = _waveformList[0];
-                _waveformList.Remove(wf);
+                Un4seen.Bass.Misc.WaveForm wf;
+                lock (_waveformLock)
+                {
+                    if (_waveformList.Count == 0)
+                    {
+                        if (_waveformThread == Thread.CurrentThread) _waveformThread = null;
+                        return;
+                    }
+                    wf = _waveformList[0];
+                    _waveformList.RemoveAt(0);
+                }
                 wf.RenderStart(false, BASSStream.BASS_SAMPLE_FLOAT | BASSStream.BASS_STREAM_PRESCAN);
             }
         }
@@ -197,10 +216,13 @@ namespace SolveTix.Windows.Forms.Controls
         {
             // Moves this instance's waveform to the front only while it is still waiting. It does
             // nothing once taken or if never queued.
+            lock (_waveformLock)
+            {
             if (WF != null)
                 if (_waveformList != null)
                     if (_waveformList.Remove(WF))
                         _waveformList.Insert(0, WF);
+            }
         }
 
         #endregion
@@ -387,6 +409,7 @@ namespace SolveTix.Windows.Forms.Controls
                 {
                     _zoomEnd = WF.Wave.data.Length - 1;
                     _zoomStart = _zoomEnd - WF.Position2Frames(_zoomDistance) + 1;
+                    if (_zoomStart < 0) _zoomStart = 0;
                     _zoomStartBytes = WF.Frame2Bytes(_zoomStart);
                 }
             }
@@ -480,6 +503,7 @@ namespace SolveTix.Windows.Forms.Controls
             {
                 _zoomEnd = WF.Wave.data.Length - 1;
                 _zoomStart = _zoomEnd - WF.Position2Frames(_zoomDistance) + 1;
+                if (_zoomStart < 0) _zoomStart = 0;
                 _zoomStartBytes = WF.Frame2Bytes(_zoomStart);
             }
 
@@ -506,6 +530,7 @@ namespace SolveTix.Windows.Forms.Controls
         /// </summary>
         private static Thread _waveformThread = null;
         private static List<Un4seen.Bass.Misc.WaveForm> _waveformList = null;
+        private static readonly object _waveformLock = new object();
 
         // some helper variables
         private int _30mslength = 0;
