@@ -71,6 +71,7 @@ namespace QuareLin.Library
             _fileName = fileName;
             _showName = showName;
             _carts = carts;
+            _clips = new List<Clip>();
             _unsavedclips = new List <Clip> ();
             _dirty = false;
         }
@@ -112,36 +113,36 @@ namespace QuareLin.Library
                 // Each field is tested for null because Regex.Replace throws ArgumentNullException
                 // on a null input.
                 if (c.Album != null)
-                    c.Album = Regex.Replace (c.Album, @"[\u0000-\u0020\ufffe-\uffff]", string.Empty);
+                    c.Album = Regex.Replace (c.Album, @"[\u0000-\u001f\ufffe-\uffff]", string.Empty);
                 if (c.Artist != null)
-                    c.Artist = Regex.Replace (c.Artist, @"[\u0000-\u0020\ufffe-\uffff]", string.Empty);
+                    c.Artist = Regex.Replace (c.Artist, @"[\u0000-\u001f\ufffe-\uffff]", string.Empty);
                 if (c.Comment != null)
-                    c.Comment = Regex.Replace (c.Comment, @"[\u0000-\u0020\ufffe-\uffff]", string.Empty);
+                    c.Comment = Regex.Replace (c.Comment, @"[\u0000-\u001f\ufffe-\uffff]", string.Empty);
                 if (c.Genre != null)
-                    c.Genre = Regex.Replace (c.Genre, @"[\u0000-\u0020\ufffe-\uffff]", string.Empty);
+                    c.Genre = Regex.Replace (c.Genre, @"[\u0000-\u001f\ufffe-\uffff]", string.Empty);
                 if (c.Title != null)
-                    c.Title = Regex.Replace (c.Title, @"[\u0000-\u0020\ufffe-\uffff]", string.Empty);
+                    c.Title = Regex.Replace (c.Title, @"[\u0000-\u001f\ufffe-\uffff]", string.Empty);
                 if (c.Track != null)
-                    c.Track = Regex.Replace (c.Track, @"[\u0000-\u0020\ufffe-\uffff]", string.Empty);
+                    c.Track = Regex.Replace (c.Track, @"[\u0000-\u001f\ufffe-\uffff]", string.Empty);
                 if (c.Year != null)
-                    c.Year = Regex.Replace (c.Year, @"[\u0000-\u0020\ufffe-\uffff]", string.Empty);
+                    c.Year = Regex.Replace (c.Year, @"[\u0000-\u001f\ufffe-\uffff]", string.Empty);
             }
             // Only the cart fields and the show's name and tag fields are cleaned. Publish
             // settings are left as they are, and the dirty flag is not set.
             if (_showName != null)
-                _showName = Regex.Replace (_showName, @"[\u0000-\u0020\ufffe-\uffff]", string.Empty);
+                _showName = Regex.Replace (_showName, @"[\u0000-\u001f\ufffe-\uffff]", string.Empty);
             if (_id3ShowTitle != null)
-                _id3ShowTitle = Regex.Replace (_id3ShowTitle, @"[\u0000-\u0020\ufffe-\uffff]", string.Empty);
+                _id3ShowTitle = Regex.Replace (_id3ShowTitle, @"[\u0000-\u001f\ufffe-\uffff]", string.Empty);
             if (_id3Artist != null)
-                _id3Artist = Regex.Replace (_id3Artist, @"[\u0000-\u0020\ufffe-\uffff]", string.Empty);
+                _id3Artist = Regex.Replace (_id3Artist, @"[\u0000-\u001f\ufffe-\uffff]", string.Empty);
             if (_id3ChannelTitle != null)
-                _id3ChannelTitle = Regex.Replace (_id3ChannelTitle, @"[\u0000-\u0020\ufffe-\uffff]", string.Empty);
+                _id3ChannelTitle = Regex.Replace (_id3ChannelTitle, @"[\u0000-\u001f\ufffe-\uffff]", string.Empty);
             if (_id3Genre != null)
-                _id3Genre = Regex.Replace (_id3Genre, @"[\u0000-\u0020\ufffe-\uffff]", string.Empty);
+                _id3Genre = Regex.Replace (_id3Genre, @"[\u0000-\u001f\ufffe-\uffff]", string.Empty);
             if (_id3PicturePath != null)
-                _id3PicturePath = Regex.Replace (_id3PicturePath, @"[\u0000-\u0020\ufffe-\uffff]", string.Empty);
+                _id3PicturePath = Regex.Replace (_id3PicturePath, @"[\u0000-\u001f\ufffe-\uffff]", string.Empty);
             if (_id3Comments != null)
-                _id3Comments = Regex.Replace (_id3Comments, @"[\u0000-\u0020\ufffe-\uffff]", string.Empty);
+                _id3Comments = Regex.Replace (_id3Comments, @"[\u0000-\u001f\ufffe-\uffff]", string.Empty);
         }
 
         /// <summary>
@@ -406,9 +407,6 @@ namespace QuareLin.Library
             // XmlSerializer writes the public read/write properties. Anything marked XmlIgnore
             // stays out of the file. The extra types let the serializer handle the Cart list.
             XmlSerializer s = new XmlSerializer (t, new Type [] { typeof (List<Cart>), typeof (Cart) });
-            Dirty = false;
-            // Clear this list since it is also the list of new recordings that need to be cast to wav files
-            UnSavedClips.Clear ();
 
             // While the show is temporary it is always written to TemporaryShowFileName, whatever
             // FileName holds.
@@ -423,6 +421,10 @@ namespace QuareLin.Library
                 s.Serialize (fs, this);
                 fs.Close();
             }
+
+            Dirty = false;
+            // Clear this list since it is also the list of new recordings that need to be cast to wav files
+            UnSavedClips.Clear ();
 
             // Success always returns true; failures come out as exceptions from the stream or the
             // serializer.
