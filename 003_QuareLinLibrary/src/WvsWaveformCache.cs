@@ -41,7 +41,7 @@ namespace QuareLin.Library
             if (File.Exists(filename))
             {
                 string waveformname = WvsConfiguration.DefaultWaveformCachePath + "\\" + System.IO.Path.GetFileName(filename) + ".waveform";
-                if (!File.Exists(waveformname))
+                if (!IsWaveformNameTaken(waveformname))
                 {
                     _waveformcachedescriptors.Add(new WaveformCacheDescriptor(filename, waveformname));
                     return waveformname;
@@ -49,12 +49,12 @@ namespace QuareLin.Library
                 else
                 {
                     // When the plain name is taken, "name(1).waveform" through
-                    // "name(256).waveform" are tried in turn. If all 257 names already exist, the
-                    // method gives up.
+                    // "name(256).waveform" are tried in turn. If all 257 names already exist or are
+                    // reserved, the method gives up.
                     for (int x = 1; x <= 256; x++)
                     {
                         waveformname = WvsConfiguration.DefaultWaveformCachePath + "\\" + System.IO.Path.GetFileName(filename) + "(" + x.ToString() + ").waveform";                            
-                        if (!File.Exists(waveformname))
+                        if (!IsWaveformNameTaken(waveformname))
                         {
                             _waveformcachedescriptors.Add(new WaveformCacheDescriptor(filename, waveformname));
                             return waveformname;
@@ -124,6 +124,18 @@ namespace QuareLin.Library
             if(fileinf != null)
                 return fileinf.Length;
             return 0;
+        }
+
+        private bool IsWaveformNameTaken(string waveformname)
+        {
+            if (File.Exists(waveformname))
+                return true;
+            foreach (WaveformCacheDescriptor wcd in _waveformcachedescriptors)
+            {
+                if (string.Equals(wcd.Waveformcachefilepath, waveformname, StringComparison.OrdinalIgnoreCase))
+                    return true;
+            }
+            return false;
         }
     }
 }
