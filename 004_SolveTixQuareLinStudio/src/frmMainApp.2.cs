@@ -60,7 +60,7 @@ namespace SolveTix.QuareLinStudio
 
         /// <summary>
         /// Runs on a worker thread, and when a newer version is reported it shows the update dialog
-        /// from that thread with the main form as owner.
+        /// on the UI thread with the main form as owner.
         /// </summary>
         private void backgroundWorkerCheckForNewerVersion_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -70,9 +70,12 @@ namespace SolveTix.QuareLinStudio
 
             if (info.CheckForNewerVersion(appguid) == CheckForNewerVersionStatus.NewVersionAvailable)
             {
-                frmCheckForUpdates frm = new frmCheckForUpdates(info);
-                frm.TopLevel = true;
-                frm.ShowDialog(this);
+                this.Invoke((MethodInvoker)delegate
+                {
+                    frmCheckForUpdates frm = new frmCheckForUpdates(info);
+                    frm.TopLevel = true;
+                    frm.ShowDialog(this);
+                });
             }
         }
 
