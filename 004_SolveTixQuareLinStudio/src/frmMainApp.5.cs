@@ -37,6 +37,8 @@ namespace SolveTix.QuareLinStudio
       SolveTix.Windows.Forms.Controls.SoundEffectsRackEventArgs e)
     {
       SoundEffect sfx = FindSoundEffectByGuid(e.SoundEffectId);
+      if (sfx == null)
+        return;
       // The sound is stopped and the button reset before the dialog opens, so nothing keeps
       // playing while its properties are edited.
       StopPlayingButton(sfx, e.SfxButton);
