@@ -896,6 +896,8 @@ namespace SolveTix.QuareLinStudio
                     QuareLinApplication.LastSoundEffectsPath = path;
 
                     SoundEffect s1 = FindSoundEffectByGuid(e.SoundEffectId);
+                    if (s1 == null)
+                        return;
                     s1.SfxTitle = System.IO.Path.GetFileNameWithoutExtension(dlg.FileName);
                     s1.SfxFilePath = dlg.FileName;
                     soundEffectsRack.ChangeSoundEffect(s1.SfxId, s1.SfxTitle, s1.SfxFilePath, s1.SfxIconFilePath, s1.SfxLoop);
@@ -919,6 +921,8 @@ namespace SolveTix.QuareLinStudio
                     || ext == ".mp1" || ext == ".ogg" || ext == ".aiff")
                 {
                     SoundEffect s1 = FindSoundEffectByGuid(e.SoundEffectId);
+                    if (s1 == null)
+                        return;
                     s1.SfxTitle = System.IO.Path.GetFileNameWithoutExtension(arg_dragDropFile);
                     s1.SfxFilePath = arg_dragDropFile;
 
@@ -936,6 +940,8 @@ namespace SolveTix.QuareLinStudio
                     || ext == ".ico" || ext == ".png")
                 {
                     SoundEffect s1 = FindSoundEffectByGuid(e.SoundEffectId);
+                    if (s1 == null)
+                        return;
                     s1.SfxIconFilePath = arg_dragDropFile;
                     soundEffectsRack.ChangeSoundEffect(s1.SfxId, s1.SfxTitle, s1.SfxFilePath, s1.SfxIconFilePath, s1.SfxLoop);
                 }
@@ -965,6 +971,8 @@ namespace SolveTix.QuareLinStudio
                     QuareLinApplication.LastSoundEffectsIconPath = path;
 
                     SoundEffect s1 = FindSoundEffectByGuid(e.SoundEffectId);
+                    if (s1 == null)
+                        return;
                     s1.SfxIconFilePath = dlg.FileName;
                     soundEffectsRack.ChangeSoundEffect(s1.SfxId, s1.SfxTitle, s1.SfxFilePath, s1.SfxIconFilePath, s1.SfxLoop);
                 }
