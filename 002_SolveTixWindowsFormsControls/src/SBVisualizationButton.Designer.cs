@@ -31,13 +31,13 @@ namespace SolveTix.Windows.Forms.Controls
 
         private System.Drawing.Image _ImagePressed;
 
-        private EventHandler<EventArgs> ac;
+        private EventHandler<EventArgs> _CheckedChanged;
 
-        private EventHandler<EventArgs> ad;
+        private EventHandler<EventArgs> _Click;
 
-        private EventHandler<EventArgs> ae;
+        private EventHandler<EventArgs> _KeyUpArrowPressed;
 
-        private EventHandler<EventArgs> af;
+        private EventHandler<EventArgs> _KeyDownArrowPressed;
 
         public SBVisualizationButton()
         {
@@ -49,9 +49,9 @@ namespace SolveTix.Windows.Forms.Controls
         public event EventHandler<EventArgs> CheckedChanged
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { ac += value; }
+            add { _CheckedChanged += value; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { ac -= value; }
+            remove { _CheckedChanged -= value; }
         }
 
         [Category("Action")]
@@ -59,9 +59,9 @@ namespace SolveTix.Windows.Forms.Controls
         public new event EventHandler<EventArgs> Click
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { ad += value; }
+            add { _Click += value; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { ad -= value; }
+            remove { _Click -= value; }
         }
 
         [Category("Action")]
@@ -69,9 +69,9 @@ namespace SolveTix.Windows.Forms.Controls
         public event EventHandler<EventArgs> KeyUpArrowPressed
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { ae += value; }
+            add { _KeyUpArrowPressed += value; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { ae -= value; }
+            remove { _KeyUpArrowPressed -= value; }
         }
 
         [Category("Action")]
@@ -79,9 +79,9 @@ namespace SolveTix.Windows.Forms.Controls
         public event EventHandler<EventArgs> KeyDownArrowPressed
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { af += value; }
+            add { _KeyDownArrowPressed += value; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { af -= value; }
+            remove { _KeyDownArrowPressed -= value; }
         }
 
         public new string Text
@@ -310,12 +310,12 @@ namespace SolveTix.Windows.Forms.Controls
                         if (_ImageEnabled != null) this.BackgroundImage = _ImageEnabled;
                     }
 
-                    if (ac != null)
-                        ac(this, new EventArgs());
+                    if (_CheckedChanged != null)
+                        _CheckedChanged(this, new EventArgs());
                 }
                 else {
-                    if (ad != null)
-                        ad(this, new EventArgs());
+                    if (_Click != null)
+                        _Click(this, new EventArgs());
                 }
         }
 
@@ -464,20 +464,20 @@ namespace SolveTix.Windows.Forms.Controls
                     MouseOrKeyDown();
                     break;
                 case Keys.Up:
-                    if (ae != null)
-                        ae(sender, new EventArgs());
+                    if (_KeyUpArrowPressed != null)
+                        _KeyUpArrowPressed(sender, new EventArgs());
                     break;
                 case Keys.Left:
-                    if (ae != null)
-                        ae(sender, new EventArgs());
+                    if (_KeyUpArrowPressed != null)
+                        _KeyUpArrowPressed(sender, new EventArgs());
                     break;
                 case Keys.Down:
-                    if (af != null)
-                        af(this, new EventArgs());
+                    if (_KeyDownArrowPressed != null)
+                        _KeyDownArrowPressed(this, new EventArgs());
                     break;
                 case Keys.Right:
-                    if (af != null)
-                        af(sender, new EventArgs());
+                    if (_KeyDownArrowPressed != null)
+                        _KeyDownArrowPressed(sender, new EventArgs());
                     break;
             }
         }

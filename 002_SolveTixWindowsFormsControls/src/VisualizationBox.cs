@@ -22,45 +22,45 @@ namespace SolveTix.Windows.Forms.Controls
         public new event EventHandler<MouseEventArgs> MouseClick
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { ag += value; }
+            add { _mouseClick += value; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { ag -= value; }
+            remove { _mouseClick -= value; }
         }
-        private EventHandler<MouseEventArgs> ag;
+        private EventHandler<MouseEventArgs> _mouseClick;
 
         [Category("Action")]
         [Description("Occurs when this control is clicked.")]
         public new event EventHandler<MouseEventArgs> MouseDoubleClick
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { ah += value; }
+            add { _mouseDoubleClick += value; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { ah -= value; }
+            remove { _mouseDoubleClick -= value; }
         }
-        private EventHandler<MouseEventArgs> ah;
+        private EventHandler<MouseEventArgs> _mouseDoubleClick;
 
         [Category("Action")]
         [Description("Occurs when this control is clicked.")]
         public new event EventHandler<EventArgs> Click
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { ai += value; }
+            add { _click += value; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { ai -= value; }
+            remove { _click -= value; }
         }
-        private EventHandler<EventArgs> ai;
+        private EventHandler<EventArgs> _click;
 
         [Category("Action")]
         [Description("Occurs when the mouse is down.")]
         public new event EventHandler<MouseEventArgs> MouseDown
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { aj += value; }
+            add { _mouseDown += value; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { aj -= value; }
+            remove { _mouseDown -= value; }
         }
 
-        private EventHandler<MouseEventArgs> aj;
+        private EventHandler<MouseEventArgs> _mouseDown;
 
         /// <summary>
         /// Must be paired with ResumeLayoutAll, because layout suspension is counted per control
@@ -172,54 +172,54 @@ namespace SolveTix.Windows.Forms.Controls
         private void pictureBoxFFSpeed_MouseClick(object sender, MouseEventArgs e)
         {
             // trigger this.MouseClick
-            if (ag != null)
+            if (_mouseClick != null)
             {
-                ag(sender, e);
+                _mouseClick(sender, e);
             }
         }
 
         private void pictureBoxFore_MouseClick(object sender, MouseEventArgs e)
         {
             // trigger this.MouseClick
-            if (ag != null)
+            if (_mouseClick != null)
             {
-                ag(sender, e);
+                _mouseClick(sender, e);
             }
         }
 
         private void pictureBoxBack_MouseClick(object sender, MouseEventArgs e)
         {
             // trigger this.MouseClick
-            if (ag != null)
+            if (_mouseClick != null)
             {
-                ag(sender, e);
+                _mouseClick(sender, e);
             }
         }
 
         private void pictureBoxFFSpeed_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // trigger this.MouseDoubleClick
-            if (ah != null)
+            if (_mouseDoubleClick != null)
             {
-                ah(sender, e);
+                _mouseDoubleClick(sender, e);
             }
         }
 
         private void pictureBoxFore_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // trigger this.MouseDoubleClick
-            if (ah != null)
+            if (_mouseDoubleClick != null)
             {
-                ah(sender, e);
+                _mouseDoubleClick(sender, e);
             }
         }
 
         private void pictureBoxBack_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // trigger this.MouseDoubleClick
-            if (ah != null)
+            if (_mouseDoubleClick != null)
             {
-                ah(sender, e);
+                _mouseDoubleClick(sender, e);
             }
         }
 
@@ -229,17 +229,17 @@ namespace SolveTix.Windows.Forms.Controls
         /// </summary>
         private void pictureBoxFFSpeed_MouseDown(object sender, MouseEventArgs e)
         {
-            if (aj != null)
+            if (_mouseDown != null)
             {
-                aj(sender, e);
+                _mouseDown(sender, e);
             }
         }
 
         private void pictureBoxFore_MouseDown(object sender, MouseEventArgs e)
         {
-            if (aj != null)
+            if (_mouseDown != null)
             {
-                aj(sender, e);
+                _mouseDown(sender, e);
             }
         }
 
