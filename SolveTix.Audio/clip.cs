@@ -95,10 +95,6 @@ namespace SolveTix.Audio
                         _duration = Bass.BASS_ChannelBytes2Seconds(_filestream, _length);
                         Bass.BASS_StreamFree(_filestream);
                     }
-                    else
-                    {
-                        _duration = 0;
-                    }
                 }
                 return this._duration;
             }

@@ -173,12 +173,12 @@ namespace SolveTix.Audio
                 long pos = 0;
                 if (_fileStreams.Count > 0)
                 {
-                    pos = Bass.BASS_ChannelGetPosition((int)_fileStreams[0]);
+                    pos = Bass.BASS_ChannelGetPosition(_fileStreams[0]);
                     float _secs = Bass.BASS_ChannelBytes2Seconds(_fileStreams[0], pos);
                     if (pos == 0 || _secs == trackLength)
                         return -1;
                     else
-                        return (float)(_secs * 100.0f / trackLength);
+                        return _secs * 100.0f / trackLength;
                 }
                 else
                     return 0;
