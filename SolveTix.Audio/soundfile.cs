@@ -558,7 +558,7 @@ namespace SolveTix.Audio
                 long _pos1;
                 // The position is carried in seconds because the playing handle and the 44.1 kHz
                 // 16-bit stereo mix have different byte rates.
-                float _pospercent = Bass.BASS_ChannelBytes2Seconds(_fileStreams[0], _pos);
+                float _posseconds = Bass.BASS_ChannelBytes2Seconds(_fileStreams[0], _pos);
                 
                 PlayStop();
                 
@@ -612,7 +612,7 @@ namespace SolveTix.Audio
                 }
                 // At 176400 bytes per second, a split at 10 s gives 1764000 bytes: 430 full
                 // 4096-byte reads and then 2720 bytes.
-                _pos1 = (int)Bass.BASS_ChannelSeconds2Bytes(_streammix, _pospercent);
+                _pos1 = (int)Bass.BASS_ChannelSeconds2Bytes(_streammix, _posseconds);
                 
                 if (_streammix != 0)
                 {
