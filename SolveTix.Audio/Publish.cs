@@ -266,15 +266,10 @@ namespace SolveTix.Audio
             }
             finally {
                 // Streams are freed, and PublishFinished set, whether encoding ends normally or
-                // throws, including when ToFileAbort aborts the thread.
-                for (int i = 0; i < _clips.Count; i++)
-                {
-                    // By this point AUTOFREE may already have freed this stream, so this call can
-                    // act on a handle that no longer exists.
-                    Bass.BASS_StreamFree(channellist[i]);
-                    Bass.BASS_StreamFree(mixerlist[i]);
-                }
-                _publishfinished = true;
+                // throws, including when ToFileAbort aborts the thread. By this point AUTOFREE may
+                // already have freed a clip's stream, so a call can act on a handle that no longer
+                // exists.
+                FreePublishStreams(channellist, mixerlist);
             }
         }
         
