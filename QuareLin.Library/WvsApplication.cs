@@ -7,8 +7,8 @@ namespace QuareLin.Library
 {
     /// <summary>
     /// Marked Serializable so the whole preference set, including the lists, the last-used folders
-    /// and the publish account fields, is persisted together. Renaming or removing a field can
-    /// break settings that were saved earlier.
+    /// and the publish account fields but the password, is persisted together. Renaming or removing
+    /// a field can break settings that were saved earlier.
     /// </summary>
     [Serializable()]
     public class WvsApplication
@@ -363,8 +363,9 @@ namespace QuareLin.Library
 
         /// <summary>
         /// This property holds the publish password as a plain string field and hands it back
-        /// exactly as it was stored.
+        /// exactly as it was stored. It is not written to the settings file.
         /// </summary>
+        [System.Xml.Serialization.XmlIgnore()]
         public string PublishPassword
         {
             get { return _publishpassword; }

@@ -261,22 +261,24 @@ namespace QuareLin.Library
                         
             foreach (ChannelSettings cs in QuareLinApplication.MixerConfiguration.ChannelsSettings)
             {
+                // Each lookup of this channel has its own flag, so a later lookup or channel does
+                // not clear a device or input that was not found.
+                bool playbacknotfound = false, recordingnotfound = false, inputnotfound = false;
                 // check output device
                 if (cs.PlaybackDevice != string.Empty)
                 {
                     if (cs.PlaybackDevice != "No Device Selected")
                     {
-                        // The flag reflects only the last channel checked, since every lookup
-                        // overwrites it. An empty device list leaves it unchanged.
+                        // An empty device list leaves the flag unchanged.
                         for (int x = 0; x < MixerManager.OutputDevices.Count; x++)
                         {
                             if (MixerManager.OutputDevices[x].DeviceName == cs.PlaybackDevice)
                             { 
-                                nodevicefound = false;
+                                playbacknotfound = false;
                                 break;
                             }
                             else
-                                nodevicefound = true;
+                                playbacknotfound = true;
                         }
                     }
                 }
@@ -289,11 +291,11 @@ namespace QuareLin.Library
                         {
                             if (MixerManager.InputDevices[x].DeviceName == cs.RecordingDevice)
                             { 
-                                nodevicefound = false;
+                                recordingnotfound = false;
                                 break;
                             }
                             else
-                                nodevicefound = true;
+                                recordingnotfound = true;
                         }
 
                     }
@@ -314,17 +316,17 @@ namespace QuareLin.Library
                                 {
                                     if (MixerManager.InputDevices[x].RecordInputs[y] == cs.RecordingInput)
                                     {
-                                        noinputfound = false;
+                                        inputnotfound = false;
                                         break;
                                     }
                                     else
-                                        noinputfound = true;
+                                        inputnotfound = true;
                                 }
                                 break;
                             }
                             else
                             {
-                                noinputfound = true;
+                                inputnotfound = true;
                             }
                         }
 
@@ -333,10 +335,17 @@ namespace QuareLin.Library
 
 
 
-                // Empty names and the "No Device Selected" entries are collected too, so two
-                // unused channels with the same placeholder still count as duplicates.
-                outputdevices.Add(cs.PlaybackDevice);
-                inputdevices.Add(cs.RecordingDevice);
+                if (playbacknotfound || recordingnotfound)
+                    nodevicefound = true;
+                if (inputnotfound)
+                    noinputfound = true;
+
+                // Only selected devices are collected, so two unused channels with the same
+                // placeholder do not count as duplicates.
+                if (cs.PlaybackDevice != string.Empty && cs.PlaybackDevice != "No Device Selected")
+                    outputdevices.Add(cs.PlaybackDevice);
+                if (cs.RecordingDevice != string.Empty && cs.RecordingDevice != "No Device Selected")
+                    inputdevices.Add(cs.RecordingDevice);
                         
             }
 

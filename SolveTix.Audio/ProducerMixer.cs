@@ -598,10 +598,9 @@ namespace SolveTix.Audio
                     // Typical MonoPort is "SRC_LINE";"MIXERLINE_COMPONENTTYPE.DST_SPEAKERS" 
                     if (oLine.ComponentType == MIXERLINE_COMPONENTTYPE.DST_SPEAKERS)
                     {
-                        // Returns the first speaker line's volume as the mixer reports it, without
-                        // dividing by 655. It is therefore not on the 0-100 scale the setter
-                        // takes.
-                        return oLine.Volume;
+                        // Returns the first speaker line's volume divided by 655, on the 0-100
+                        // scale the setter takes.
+                        return oLine.Volume / 655;
                     }
                 }
                 return 0;

@@ -512,10 +512,17 @@ namespace SolveTix.QuareLinStudio
                 {
                     // WAV is copied byte for byte, overwriting any existing target. MP3 goes
                     // through frmExportProgress. The last export folder is remembered only after
-                    // one of these runs.
-                    File.Copy(e.FileName, savedialog.FileName, true);
-                    this.Cursor = Cursors.Default;
-                    QuareLinApplication.LastExportClipPath = Path.GetDirectoryName(savedialog.FileName);
+                    // one of these runs. A failed copy is shown, and the timer is resumed below.
+                    try
+                    {
+                        File.Copy(e.FileName, savedialog.FileName, true);
+                        this.Cursor = Cursors.Default;
+                        QuareLinApplication.LastExportClipPath = Path.GetDirectoryName(savedialog.FileName);
+                    }
+                    catch (Exception ex)
+                    {
+                        System.Windows.Forms.MessageBox.Show(ex.Message, "QuareLin Studio", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
 
                 if (Path.GetExtension(savedialog.FileName).ToLower() == ".mp3")

@@ -33,6 +33,14 @@ namespace QuareLinStudio.Tests
         }
 
         [Fact]
+        public void HeadphoneLevelReadsBackOnTheScaleItIsSetOn()
+        {
+            ProducerMixer producer = TestAudio.Start();
+            producer.OutputLevel = 40;
+            Assert.Equal(40, producer.OutputLevel);
+        }
+
+        [Fact]
         public void PlayingReportsProgressUntilCompleted()
         {
             TestAudio.Start();

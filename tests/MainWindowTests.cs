@@ -181,6 +181,77 @@ namespace QuareLinStudio.Tests
             });
         }
 
+        /// <summary>
+        /// Answers the dialogs that open from now on: Save in a file dialog, OK in a message box,
+        /// whose text is kept.
+        /// </summary>
+        private static List<string> AnswerDialogs(frmMainApp main)
+        {
+            List<string> messages = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms)
+                {
+                    if (dialog == main || !dialog.Visible)
+                        continue;
+                    List<Control> controls = All(dialog);
+                    Button save = (Button)controls.Find(c => c is Button && c.Text.Replace("&", "") == "Save");
+                    if (save != null)
+                        save.PerformClick();
+                    else
+                    {
+                        messages.Add(string.Join(" ", controls.ConvertAll(c => c.Text)));
+                        dialog.Close();
+                    }
+                    return;
+                }
+            };
+            timer.Start();
+            main.FormClosing += (s, e) => timer.Dispose();
+            return messages;
+        }
+
+        private static List<Control> All(Control parent)
+        {
+            List<Control> all = new List<Control>();
+            foreach (Control c in parent.Controls)
+            {
+                all.Add(c);
+                all.AddRange(All(c));
+            }
+            return all;
+        }
+
+        [Fact]
+        public void ExportingAClipCopiesItsWavAndSaysWhenTheCopyFails()
+        {
+            string wav = TestAudio.Tone("export.wav", 0.3);
+            QuareLinShow show = SavedShow(wav);
+
+            Run(form =>
+            {
+                RecorderPlayerRack rack = Find<RecorderPlayerRack>(form, "recorderRack");
+                OpenRecent(form, show.FileName);
+                Assert.True(rack.SelectClip(rack.Clips[0]));
+                BitmapButtonEx export = (BitmapButtonEx)rack.Controls.Find("btnExportClip", true)[0];
+                List<string> messages = AnswerDialogs(form);
+
+                string target = Directory.CreateDirectory(Path.Combine(TestAudio.Folder, Guid.NewGuid().ToString())).FullName;
+                WvsConfiguration.QuareLinApplication.LastExportClipPath = target;
+                export.PerformClick();
+                Assert.True(File.Exists(Path.Combine(target, "export.wav")));
+                Assert.Empty(messages);
+
+                // The clip's file is gone: the copy fails, the user is told and the timer runs again.
+                File.Delete(wav);
+                WvsConfiguration.QuareLinApplication.LastExportClipPath = Directory.CreateDirectory(Path.Combine(target, "again")).FullName;
+                export.PerformClick();
+                Assert.Single(messages);
+                Assert.True(form._maintimer.Enabled);
+            });
+        }
+
         private static void OpenRecent(frmMainApp form, string file)
         {
             foreach (ToolStripItem item in FileMenu(form).DropDownItems)
