@@ -269,6 +269,9 @@ namespace QuareLin.Library
                 {
                     if (cs.PlaybackDevice != "No Device Selected")
                     {
+                        // Only selected devices are collected for the duplicate check, so two
+                        // unused channels with the same placeholder do not count as duplicates.
+                        outputdevices.Add(cs.PlaybackDevice);
                         // An empty device list leaves the flag unchanged.
                         for (int x = 0; x < MixerManager.OutputDevices.Count; x++)
                         {
@@ -287,6 +290,7 @@ namespace QuareLin.Library
                 {
                     if (cs.RecordingDevice != "No Device Selected")
                     {
+                        inputdevices.Add(cs.RecordingDevice);
                         for (int x = 0; x < MixerManager.InputDevices.Count; x++)
                         {
                             if (MixerManager.InputDevices[x].DeviceName == cs.RecordingDevice)
@@ -339,13 +343,6 @@ namespace QuareLin.Library
                     nodevicefound = true;
                 if (inputnotfound)
                     noinputfound = true;
-
-                // Only selected devices are collected, so two unused channels with the same
-                // placeholder do not count as duplicates.
-                if (cs.PlaybackDevice != string.Empty && cs.PlaybackDevice != "No Device Selected")
-                    outputdevices.Add(cs.PlaybackDevice);
-                if (cs.RecordingDevice != string.Empty && cs.RecordingDevice != "No Device Selected")
-                    inputdevices.Add(cs.RecordingDevice);
                         
             }
 
